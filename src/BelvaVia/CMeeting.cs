@@ -1,4 +1,5 @@
 using System;
+using Wrench_Shared;
 
 namespace BelvaVia
 {

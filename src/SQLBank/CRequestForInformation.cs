@@ -1,3 +1,5 @@
+using Wrench_Shared;
+
 namespace BelvaVia
 {
     internal static class CRequestForInformation

@@ -1,6 +1,7 @@
 namespace BelvaVia
 {
     using System;
+    using Wrench_Shared;
 
     internal static class CSearch
     {

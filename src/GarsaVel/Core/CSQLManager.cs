@@ -7,6 +7,7 @@ using System.Globalization;
 using CalreDor;
 using TelveZa;
 using System.Text.RegularExpressions;
+using Wrench_Shared;
 
 namespace BelvaVia
 {

@@ -1,0 +1,159 @@
+namespace Wrench_Shared
+{
+    /// <summary>
+    /// The database type that the host sets at start, and the constants that the meeting and RFI banks put into the SQL text
+    /// </summary>
+    public static class CConstants
+    {
+        /// <summary>
+        /// The database type (CEnumerator.DBType) that the host sets; -1 until it is set
+        /// </summary>
+        public static int miDBType = -1;
+
+        #region Meetings
+        public enum ACTION_ITEM_STATUS
+        {
+            OPEN = 1,
+            CLOSED,
+            REJECTED
+        }
+
+        public enum COMPANY_OBJECT_TYPE
+        {
+            OBJ_DOCUMENT = 1,
+            OBJ_WBS,
+            OBJ_FILE
+        }
+
+        public enum ATTACHMENT_TYPE
+        {
+            MINUTES = 1,
+            DISCUSSION
+        }
+
+        public enum CONFERANCE_USER_TYPE
+        {
+            ORGANISER = 1,
+            CHAIRPERSON,
+            ACTIONEE,
+            NON_INVITIES,
+            APPROVER,
+            INVITIES
+        }
+
+        public enum MEETING_ACCESS_TYPE
+        {
+            RESTRICTED = 1,
+            PROJECT
+        }
+
+        public enum MEETING_MINUTES_STATUS
+        {
+            CREATED = 1,
+            ON_GOING,
+            ON_HOLD,
+            COMPLETED,
+            APPROVED,
+            REJECTED,
+            CLOSED,
+            CANCELLED
+        }
+
+        public enum MEETING_MINUTES_HISTORY_OPERATION
+        {
+            CREATED = 1,
+            UPDATE,
+            CLOSED,
+            COMPLETED,
+            REOPENED,
+            APPROVED,
+            REJECTED,
+            CANCELLED,
+            ON_HOLD,
+            RESUME,
+            ATTACHMENT,
+            COMMENTS
+        }
+
+        public enum COMPLETION_TYPE
+        {
+            ALL_MUST_COMPLETE = 1
+        }
+
+        public enum SCHEDULE_STATUS
+        {
+            SCHEDULED = 1,
+            REJECTED
+        }
+
+        public enum MESSAGE_BOARD_STATUS
+        {
+            ACCEPTED = 1
+        }
+        #endregion
+
+        #region Request for information
+        public enum eRFI_STATUS
+        {
+            DRAFT = 1,
+            SUBMITTED
+        }
+
+        public enum eGENEALOGY_OBJECT_TYPE
+        {
+            PROJECT = 1
+        }
+
+        public enum eRFI_MANAGE_RIGHT
+        {
+            ACCESS_ALLOWED = 1,
+            ACCESS_DENIED
+        }
+
+        public enum eObjectType
+        {
+            DOCUMENT = 1,
+            TENDER,
+            RFI,
+            DOCUMENT_ATTACHMENT
+        }
+
+        public enum eRFI_CONVERSATION_TYPE
+        {
+            STANDARD = 1,
+            FORWARD
+        }
+
+        public enum eRFI_RECIPIENTS_TYPE
+        {
+            TO = 1,
+            CC
+        }
+
+        /// <summary>
+        /// The RFI bank's statement numbers: updates from 1001, deletes from 2001
+        /// </summary>
+        public enum eSQLs
+        {
+            SQL_UPDATE_RFI_HDR = 1001,
+            SQL_UPDATE_RFI_CONVERSATIONS,
+            SQL_UPDATE_RFI_CONVERSATIONS_ATTACHMENTS,
+            SQL_UPDATE_CONVERSATION_RECIPIENT_STATUS,
+
+            SQL_DELETE_RFI_HDR = 2001,
+            SQL_DELETE_RFI_OBJECTS,
+            SQL_DELETE_RFI_RECIPIENTS,
+            SQL_DELETE_RFI_REFFERENCES,
+            SQL_DELETE_RFI_CONVERSATIONS,
+            SQL_DELETE_RFI_CONVERSATIONS_ATTACHMENTS,
+            SQL_DELETE_RFI_OBJECTS_SINGLE,
+            SQL_DELETE_RFI_RECIPIENTS_SINGLE,
+            SQL_DELETE_RFI_REFFERENCES_SINGLE,
+            SQL_DELETE_RFI_CONVERSATIONS_SINGLE,
+            SQL_DELETE_RFI_CONVERSATIONS_ATTACHMENTS_SINGLE,
+            SQL_DELETE_RFI_CONVERSATIONS_ATTACHMENTS_PER_CONVERSATION,
+            SQL_DELETE_CONVERSATION_RECIPIENT_SINGLE
+        }
+        #endregion
+    }
+}
