@@ -34,11 +34,11 @@ namespace Wrench_Shared
         public enum CONFERANCE_USER_TYPE
         {
             ORGANISER = 1,
-            CHAIRPERSON,
-            ACTIONEE,
-            NON_INVITIES,
-            APPROVER,
-            INVITIES
+            CHAIRPERSON = 2,
+            ACTIONEE = 4,
+            NON_INVITIES = 5,
+            APPROVER = 3,
+            INVITIES = 6
         }
 
         public enum MEETING_ACCESS_TYPE
@@ -112,10 +112,10 @@ namespace Wrench_Shared
 
         public enum eObjectType
         {
-            DOCUMENT = 1,
-            TENDER,
-            RFI,
-            DOCUMENT_ATTACHMENT
+            DOCUMENT = 0,
+            TENDER = 90,
+            RFI = 1,
+            DOCUMENT_ATTACHMENT = 2
         }
 
         public enum eRFI_CONVERSATION_TYPE

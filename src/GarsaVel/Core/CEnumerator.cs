@@ -250,7 +250,7 @@ namespace Wrench_Shared
 
         public enum ShareTypes
         {
-            RestrictedOrigins = 1
+            RestrictedOrigins = 2
         }
 
         public enum Origin
@@ -281,8 +281,8 @@ namespace Wrench_Shared
 
         public enum WFRoutingHistoryStatus
         {
-            Pending = 1,
-            Approved
+            Pending = 0,
+            Approved = 1
         }
 
         public enum WFRoutingHistorySubType
@@ -336,8 +336,8 @@ namespace Wrench_Shared
 
         public enum ChecklistStatus
         {
-            DRAFTED = 1,
-            CLOSED
+            DRAFTED = 0,
+            CLOSED = 1
         }
 
         public enum RuleTypes
@@ -429,7 +429,7 @@ namespace Wrench_Shared
 
         public enum ShareOption
         {
-            Restricted = 1
+            Restricted = 2
         }
 
         public enum UserOrigin

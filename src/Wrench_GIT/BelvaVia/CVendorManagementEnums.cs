@@ -11,8 +11,8 @@ namespace BelvaVia
 
     internal enum EVendorPrequalificationStatus
     {
-        Submitted = 1,
-        Qualified,
-        Disqualified
+        Submitted = 4,
+        Qualified = 5,
+        Disqualified = 6
     }
 }
