@@ -20,9 +20,9 @@ namespace Wrench_Shared
 
         public enum COMPANY_OBJECT_TYPE
         {
-            OBJ_DOCUMENT = 1,
-            OBJ_WBS,
-            OBJ_FILE
+            OBJ_DOCUMENT = 0,
+            OBJ_WBS = 1,
+            OBJ_FILE = 2
         }
 
         public enum ATTACHMENT_TYPE
@@ -95,8 +95,8 @@ namespace Wrench_Shared
         #region Request for information
         public enum eRFI_STATUS
         {
-            DRAFT = 1,
-            SUBMITTED
+            DRAFT = 0,
+            SUBMITTED = 1
         }
 
         public enum eGENEALOGY_OBJECT_TYPE

@@ -386,16 +386,16 @@ namespace Wrench_Shared
 
         public enum TransStatus
         {
-            DRAFT = 1,
-            APPROVED,
-            RELEASED,
-            ACKNOWLEDGED
+            DRAFT = 0,
+            APPROVED = 3,
+            RELEASED = 1,
+            ACKNOWLEDGED = 2
         }
 
         public enum TransMainStatus
         {
-            DRAFT = 1,
-            RELEASED
+            DRAFT = 0,
+            RELEASED = 1
         }
 
         public enum QueueStatus

@@ -10,9 +10,9 @@ namespace WrenchTracing
     internal enum EBaseObjectType
     {
         DOCUMENT_VAULT = 1,
-        WRENCH_ATTACHMENT,
-        SNAG,
-        ISSUE
+        WRENCH_ATTACHMENT = 0,
+        SNAG = 2,
+        ISSUE = 3
     }
 
     internal enum EImageLinkType
