@@ -296,7 +296,7 @@ namespace BelvaVia
 						sSQL = @"SELECT TOP 1 BLOCK_LOV_ID FROM BLOCK_PREDEFINED_LOV WHERE BLOCK_ID={0} AND LOV_VALUE='{1}'";//Iparam0=block_id
 						break;
 					case 1001:
-						sSQL = "UPDATE NGEN_NUMBER_DETAILS SET {0} WHERE OBJ_TYPE= {1}  AND GEN_NO = '{2}'";
+						sSQL = "UPDATE NGEN_NUMBER_DETAILS SET {0} WHERE OBJECT_TYPE= {1}  AND GEN_NO = '{2}'";
 						break;
 					case 1002:
 						sSQL = "UPDATE CONFIG_NGEN SET {0} ";
