@@ -240,7 +240,7 @@ namespace BelvaVia
                         strReturn = @"UPDATE DP_LEVEL_DOC_RESOURCE_POOL SET {0} WHERE GENO_KEY = {1} AND LOGIN_NAME = '{2}'";
                         break;
                     case 1008:
-                        strReturn = @"UPDATE DP_LEVEL_DOC_GRP_RESOURCE_POOL SET {0} WHERE GENO_KEY = {0} AND GROUP_CODE = {1}";
+                        strReturn = @"UPDATE DP_LEVEL_DOC_GRP_RESOURCE_POOL SET {0} WHERE GENO_KEY = {1} AND GROUP_CODE = {2}";
                         break;
                     case 1009:
                         strReturn = @"UPDATE DISTRIBUTION_OPTION_GENEALOGY SET {0} WHERE GENO_KEY = {1} AND DOC_TYPE = {2}";
