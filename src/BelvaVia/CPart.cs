@@ -69,7 +69,7 @@ namespace BelvaVia
 	                                WF_RUN WR WHERE WR.OBJECT_ID = PM.PART_ID AND WR.OBJECT_TYPE = 'PRT')PRT
                                 OUTER APPLY(SELECT 1 AS TASKWF 
                                 FROM WBS_OBJECTS WOT 
-	                                INNER JOIN WF_RUN WR ON PM.PART_ID = WR.OBJECT_ID AND WR.OBJECT_TYPE = 'PRT'
+	                                INNER JOIN WF_RUN WR ON WOT.TASK_ID = WR.OBJECT_ID AND WR.OBJECT_TYPE = 'TSK'
 		                                WHERE WOT.OBJECT_ID  = PM.PART_ID AND WOT.OBJECT_TYPE = 2 AND WOT.LINK_TYPE = 0)PARTTSK
                                 OUTER APPLY(SELECT 1 AS DOCWF FROM DOC_INFO DI
 	                                INNER JOIN WF_RUN WR ON DI.IDOC_ID = WR.OBJECT_ID AND WR.OBJECT_TYPE = 'DOC'
@@ -296,31 +296,31 @@ namespace BelvaVia
 	                                    CHOOSE(RELATION_TYPE+1,'Accessories','Substitutes','Tools', 'RelatedParts') AS OBJECT_TYPE
                                     FROM PART_RELATED_ITEMS PRI
 	                                    INNER JOIN PART_MASTER PM ON PM.PART_ID=PRI.PART_ID  
-                                    WHERE PRI.RELATED_PART_ID = 1
+                                    WHERE PRI.RELATED_PART_ID = {0}
                                     UNION ALL
                                     SELECT BH.BOM_ID AS OBJECT_ID,PM.PART_NO AS OBJECT_NO,PM.PART_DESC AS OBJECT_DESC,
 	                                    CASE BH.BOM_CATEGORY_ID WHEN 0 THEN 'Standard BOM'  WHEN 1 THEN 'Material BOM' END AS OBJECT_TYPE
 	                                    FROM BOM_HDR BH 
 		                                    INNER JOIN PART_MASTER PM ON BH.PARENT_PART_ID = PM.PART_ID
-	                                    WHERE BH.PARENT_PART_ID = 1
+	                                    WHERE BH.PARENT_PART_ID = {0}
                                     UNION ALL
                                     SELECT BH.BOM_ID AS OBJECT_ID,PM.PART_NO AS OBJECT_NO,PM.PART_DESC AS OBJECT_DESC,
 	                                    CASE BH.BOM_CATEGORY_ID WHEN 0 THEN 'Standard BOM Item'  WHEN 1 THEN 'Material BOM Item' END AS OBJECT_TYPE
 	                                    FROM BOM_HDR BH 
 		                                    INNER JOIN BOM_DTL BD ON BH.BOM_ID = BD.BOM_ID AND BD.IS_DELETED = 0
 		                                    INNER JOIN PART_MASTER PM ON BH.PARENT_PART_ID = PM.PART_ID
-	                                    WHERE BD.CHILD_PART_ID = 1
+	                                    WHERE BD.CHILD_PART_ID = {0}
                                     UNION ALL
                                     SELECT FH.FO_ID AS OBJECT_ID, FH.FO_NO AS OBJECT_NO, OM.ORDER_NO AS OBJECT_DESC, 'Factory_Order'  AS OBJECT_TYPE
                                     FROM FO_HDR FH INNER JOIN FO_DTL FD ON FD.FO_ID=FH.FO_ID
-                                    INNER JOIN ORDER_MASTER OM ON OM.ORDER_ID = FH.ORDER_ID WHERE FD.PART_ID = 1
+                                    INNER JOIN ORDER_MASTER OM ON OM.ORDER_ID = FH.ORDER_ID WHERE FD.PART_ID = {0}
                                     UNION ALL
                                     SELECT WD.TASK_ID AS OBJECT_ID, WD.TASK_NAME AS OBJECT_NO,OM.ORDER_NO AS OBJECT_DESC,  'Task'  AS OBJECT_TYPE
                                     FROM WBS_DETAILS WD 
                                     INNER JOIN WBS_OBJECTS WO  ON WD.TASK_ID = WO.TASK_ID AND WD.TASK_REVNO = WO.TASK_REV_NO 
                                     INNER JOIN WBS_HEADER WH ON WH.WBS_ID = WD.WBS_ID
                                     INNER JOIN ORDER_MASTER OM ON OM.ORDER_ID = WH.ORDER_ID
-                                    WHERE WO.LINK_TYPE = 0 AND WO.OBJECT_TYPE = 2 AND  WO.OBJECT_ID = 1";
+                                    WHERE WO.LINK_TYPE = 0 AND WO.OBJECT_TYPE = 2 AND  WO.OBJECT_ID = {0}";
                         break;
                     case 35:
                         strSQL = @"SELECT  PART_ID,PART_NO,PART_DESC,PART_LONG_DESC,PMR.GENO_KEY,PMR.REV_SERIES_ID,PMR.INT_REV_NO,PMR.UOM_ID,
