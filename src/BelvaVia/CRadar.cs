@@ -710,16 +710,16 @@ namespace BelvaVia
                                 "\r\n                    WITH (MAX_MEMORY=4096 KB,EVENT_RETENTION_MODE=ALLOW_SINGLE_EVENT_LOSS,MAX_DISPATCH_LATENCY=120 SECONDS,MAX_EVENT_SIZE=0 KB,MEMORY_PARTITION_MODE=NONE,"+
                                 "\r\n                    TRACK_CAUSALITY=OFF,STARTUP_STATE=ON)"+
                                 "\r\n                    end                     "+
-                                "\r\n                    IF  EXISTS (SELECT   ES.NAME FROM SYS.DM_XE_SESSIONS RS INNER  JOIN SYS.SERVER_EVENT_SESSIONS ES ON RS.NAME = ES.NAME WHERE ES.NAME = 'WrenchHealthSession')"+
+                                "\r\n                    IF NOT EXISTS (SELECT   ES.NAME FROM SYS.DM_XE_SESSIONS RS INNER  JOIN SYS.SERVER_EVENT_SESSIONS ES ON RS.NAME = ES.NAME WHERE ES.NAME = 'WrenchHealthSession')"+
                                 "\r\n                    begin "+
-                                "\r\n                    ALTER EVENT SESSION [WrenchHealthSession] ON SERVER  WITH (STARTUP_STATE=ON)"+
+                                "\r\n                    ALTER EVENT SESSION [WrenchHealthSession] ON SERVER  STATE=START"+
                                 "\r\n                    end"+
                                 "\r\n                    ";
                             break;
                          case 4002:
                             GetSQL = "if exists (SELECT  1  FROM  SYS.SERVER_EVENT_SESSIONS ES  WHERE ES.NAME = 'WrenchHealthSession')"+
                                     "\r\n                    DROP EVENT SESSION [WrenchHealthSession] ON SERVER "+
-                                    "\r\n                    DBCC TRACEON(1222,0)";
+                                    "\r\n                    DBCC TRACEOFF(1222,-1)";
                             break;
 
                 }
