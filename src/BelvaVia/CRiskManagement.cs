@@ -694,7 +694,7 @@ namespace BelvaVia
                                                 FROM RISK_REGISTER_DTL  RRD 
                                                 INNER JOIN RISK_REGISTER RR ON RR.RISK_REGISTER_ID = RRD.RISK_REGISTER_ID
                                                 INNER JOIN ORDER_MASTER OM ON OM.ORDER_ID = RR.ORDER_ID
-                                                WHERE RRD.RISK_ID  = {0} AND SL_NO >={1} AND SL_NO <= {2}
+                                                WHERE RRD.RISK_REGISTER_ID  = {0} AND SL_NO >={1} AND SL_NO <= {2}
 
                                                 )UPDATE CTE SET SL_NO = SL_NO+1";
                         break;
@@ -706,7 +706,7 @@ namespace BelvaVia
                                                     FROM RISK_REGISTER_DTL  RRD 
                                                     INNER JOIN RISK_REGISTER RR ON RR.RISK_REGISTER_ID = RRD.RISK_REGISTER_ID
                                                     INNER JOIN ORDER_MASTER OM ON OM.ORDER_ID = RR.ORDER_ID
-                                                    WHERE RRD.RISK_ID  ={0}  AND SL_NO <={1} AND SL_NO >= {2}
+                                                    WHERE RRD.RISK_REGISTER_ID  ={0}  AND SL_NO <={1} AND SL_NO >= {2}
 
                                                     )UPDATE CTE SET SL_NO = SL_NO-1";
                         break;
