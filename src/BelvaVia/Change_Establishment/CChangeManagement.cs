@@ -683,7 +683,7 @@ namespace BelvaVia
                         sSQL = "DELETE FROM CR_REQUEST_ATTACHMENTS WHERE REQUEST_ID = {0}";
                         break;
                     case 2014:
-                        sSQL = "DELETE CRR \r\n" +
+                        sSQL = "DELETE CRRA \r\n" +
                                 "                                 FROM CR_REQUESTS CRR\r\n" +
                                 "                                    INNER JOIN CR_REQUEST_ATTACHMENTS CRRA ON CRRA.REQUEST_ID = CRR.REQUEST_ID\r\n" +
                                 "                                WHERE CRR.CR_ID = {0} AND  CRR.CR_OBJ_ID = {1}";
