@@ -150,16 +150,18 @@ namespace BelvaVia.Tests
         }
 
         [Fact]
-        public void GetSetStatement_EndsEmptyWithoutInputOrDatabaseType()
+        public void GetSetStatement_RefusesNoInputOrNoDatabaseType()
         {
             DataSet oDsInput = null;
             CSQLManager.MakeParm(ref oDsInput, "AGE", CEnumerator.DBManager.DataTypes.dbINT, "42");
             try
             {
-                Assert.Equal("", CSQLManager.GetSetStatement(TimeZoneInfo.Local, new DataSet()));
+                NucleusException oNoInput = Assert.Throws<NucleusException>(() => CSQLManager.GetSetStatement(TimeZoneInfo.Local, new DataSet()));
+                Assert.Contains(Message(CEnumerator.Modules.UTILITIES, 2), oNoInput.Message);
 
                 CConstants.miDBType = -1;
-                Assert.Equal("", CSQLManager.GetSetStatement(TimeZoneInfo.Local, oDsInput));
+                NucleusException oNoDBType = Assert.Throws<NucleusException>(() => CSQLManager.GetSetStatement(TimeZoneInfo.Local, oDsInput));
+                Assert.Contains(Message(CEnumerator.Modules.UTILITIES, 240), oNoDBType.Message);
             }
             finally
             {

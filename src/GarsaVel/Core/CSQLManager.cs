@@ -960,6 +960,7 @@ namespace BelvaVia
                 sMessage.Add(oEx.Message);
 
                 string formattedMsg = CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 1, sMessage, 1);
+                throw new NucleusException(formattedMsg);
             }
             finally
             {
