@@ -483,7 +483,7 @@ namespace BelvaVia
                                                 UM1.USER_NAME AS MAIL_FROM_USER_NAME,
 		                                        MAIL_TO_USERS,	MAIL_CC_USERS,
 		                                        TO_USERS,CC_USERS,SUB_OPERATION_ID
-                                                ,(SELECT TOP 1 MAIL_STATUS FROM MAIL_RECIPIENTS WHERE MAIL_TO='{2}') READ_UNREAD_STATUS,MB.MESSAGE_FILE_ID
+                                                ,(SELECT TOP 1 MAIL_STATUS FROM MAIL_RECIPIENTS WHERE MAIL_TO='{2}' AND MAIL_RECIPIENTS.MAIL_ID = MB.MAIL_ID) READ_UNREAD_STATUS,MB.MESSAGE_FILE_ID
 		                                        FROM MAIL_BOX MB 		
 		                                        OUTER APPLY 
 		                                        ( SELECT  STUFF((select ','+MAIL_TO from 
@@ -517,7 +517,7 @@ namespace BelvaVia
                                                 UM1.USER_NAME AS MAIL_FROM_USER_NAME,
 		                                        MAIL_TO_USERS,	MAIL_CC_USERS,
 		                                        TO_USERS,CC_USERS,SUB_OPERATION_ID
-                                                ,(SELECT TOP 1 MAIL_STATUS FROM MAIL_RECIPIENTS WHERE MAIL_TO='{3}') READ_UNREAD_STATUS,MB.MESSAGE_FILE_ID
+                                                ,(SELECT TOP 1 MAIL_STATUS FROM MAIL_RECIPIENTS WHERE MAIL_TO='{3}' AND MAIL_RECIPIENTS.MAIL_ID = MB.MAIL_ID) READ_UNREAD_STATUS,MB.MESSAGE_FILE_ID
 		                                        FROM MAIL_BOX MB 		
 		                                        OUTER APPLY 
 		                                        ( SELECT  STUFF((select ','+MAIL_TO from 
@@ -852,7 +852,7 @@ namespace BelvaVia
                     case 3002:
                         sSQL = @"IF EXISTS(SELECT 1 FROM MAIL_SETTINGS_USR M WHERE M.OPERATION_ID = {0} AND M.LOGIN_NAME = '{1}')
                             BEGIN
-	                            UPDATE MAIL_SETTINGS_USR SET ENABLE_INT_MAIL = {2},ENABLE_EXT_MAIL = {3} WHERE OPERATION_ID = {0} AND LOGIN_NAME = '{1}'
+	                            UPDATE MAIL_SETTINGS_USR SET ENABLE_INT_MAIL = {3},ENABLE_EXT_MAIL = {4} WHERE OPERATION_ID = {0} AND LOGIN_NAME = '{1}'
                             END
                             ELSE
                             BEGIN
