@@ -947,7 +947,7 @@ namespace BelvaVia
                                         "\r\n                                    FROM CHECKLIST_ASSIGNMENT_HDR CAH " +
                                         "\r\n                                    INNER JOIN CHECKLIST_TRIGGER_HDR CTH ON CTH.CHECKLIST_ASSIGN_ID=CAH.CHECKLIST_ASSIGN_ID" +
                                         "\r\n                                    WHERE CTH.CHECKLIST_STATUS = " + (int)Wrench_Shared.CEnumerator.ChecklistStatus.DRAFTED + " AND ISNULL(CTH.TRIGGERED_USER_ID,{0}) ={0} AND" +
-                                        "\r\n                                    (( CAH.OBJECT_ID={1} AND CAH.OBJECT_TYPE={2} ) OR(CAH.INHERITED_OBJECT_TYPE={1} AND CAH.INHERITED_OBJECT_ID={2}))";
+                                        "\r\n                                    (( CAH.OBJECT_ID={1} AND CAH.OBJECT_TYPE={2} ) OR(CAH.INHERITED_OBJECT_TYPE={2} AND CAH.INHERITED_OBJECT_ID={1}))";
                         break;
 
                     case 69: //To check whether the checkpoint master already exists
