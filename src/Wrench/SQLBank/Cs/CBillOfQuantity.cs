@@ -17,7 +17,7 @@ namespace BelvaVia
 	                                    BID.BOQ_ITEM_ID,BID.BOQ_ITEM_TYPE,BID.BOQ_PARENT_ITEM_ID,
 	                                    BID.BOQ_ITEM_CODE,BID.BOQ_ITEM_DESCRIPTION,BID.BOQ_ITEM_STATUS,
 	                                    BID.UOM_ID,UM.UOM_CODE,
-	                                    BID.MAKE,BID.MODEL,BID.REMARKS,BID.QTY,CASE WHEN BID.QTY IS NOT NULL THEN 1 ELSE 0 END IS_RATE_ONLY,
+	                                    BID.MAKE,BID.MODEL,BID.REMARKS,BID.QTY,CASE WHEN BID.QTY IS NOT NULL THEN 0 ELSE 1 END IS_RATE_ONLY,
 	                                    BID.CURRENCY_ID,CM.CURRENCY,
 	                                    BID.RATE,BID.TAX_PERCENTAGE,BID.TAX_AMOUNT,BID.ESTIMATED_RATE,
 	                                    BID.CREATED_BY,UMC.USER_NAME CREATED_BY_USER,
@@ -294,7 +294,7 @@ namespace BelvaVia
 	                                                LEFT JOIN DOC_INFO DI ON DI.IDOC_ID = BIROR.OBJECT_ID AND BIROR.OBJECT_TYPE = {0} LEFT JOIN FILE_INDEX FID ON FID.FILE_ID= DI.FILE_ID 
                                                     LEFT JOIN FILE_INDEX FI ON FI.FILE_ID= BIROR.OBJECT_ID AND BIROR.OBJECT_TYPE = {2} WHERE BIROR.LINK_TYPE = {1} AND BIDR.ORDER_SPECIALISATION_ID = {3} AND BIDR.INT_REV_NO = {4}"
                                                 , (int)EBaseObjectType.WRENCH_ATTACHMENT
-                                                , (int)EImageLinkType.IMAGE
+                                                , (int)EObjectLinkType.LINK
                                                 , (int)EBaseObjectType.DOCUMENT_VAULT
                                                 , "{0}"
                                                 , "{1}");
@@ -522,7 +522,7 @@ namespace BelvaVia
 	                                                WHERE BID.BOQ_PARENT_ITEM_ID in({0})
 	                                                UNION ALL
 	                                                SELECT 
-		                                                BID.BOQ_PARENT_ITEM_ID
+		                                                BID.BOQ_ITEM_ID
 	                                                FROM BOQ_ITEM_DTL BID	    
 		                                                INNER JOIN CTE C ON BID.BOQ_PARENT_ITEM_ID = C.BOQ_ITEM_ID                                
                                                 )SELECT 
