@@ -33,7 +33,7 @@ namespace BelvaVia
                                 "	WHERE SL.SMS_ID = {0} AND ISNULL((UM.COUNTRY_CODE + UM.MOBILE_NO), SR.RECIPIENT_EXT) LIKE SPCC.PREFIX + '%'" + Environment.NewLine +
                                 ") SMS_RECIPIENTS" + Environment.NewLine +
                                 "WHERE ISNULL(IS_ENABLED, 0) = 1 AND CASE WHEN SMS_RECIPIENTS.COUNTRY_CODE_EXIST IS NOT NULL THEN ISNULL(SMS_RECIPIENTS.COUNTRY_CODE_EXIST, 0) ELSE 1 END = 1" + Environment.NewLine +
-                                "ORDER BY ISNULL(IS_DEFAULT, 0) DESC";
+                                "ORDER BY ISNULL(SMS_RECIPIENTS.COUNTRY_CODE_EXIST, 0) DESC, ISNULL(IS_DEFAULT, 0) DESC";
                         break;
 
                     case 2:
