@@ -437,7 +437,7 @@ namespace BelvaVia
 	                            CTCL.O_C_LINK_ID = CSU.O_C_LINK_ID AND CSU.LOGIN_NAME = '{2}'
 	                            LEFT JOIN (SELECT CSG1.CHAR_ID, CSG1.O_C_LINK_ID, SUM(CSG1.CAN_ADD) CAN_ADD, SUM(CSG1.CAN_MODIFY) CAN_MODIFY, SUM(CSG1.CAN_VIEW) CAN_VIEW 
 			                            FROM CUSTOM_CHAR_SEC_USER_GRP CSG1 	
-			                            LEFT JOIN USERS_IN_GROUP UIG ON UIG.GROUP_CODE = CSG1.USER_GROUP_ID AND UIG.LOGIN_NAME = '{2}'
+			                            INNER JOIN USERS_IN_GROUP UIG ON UIG.GROUP_CODE = CSG1.USER_GROUP_ID AND UIG.LOGIN_NAME = '{2}'
 			                            GROUP BY CSG1.CHAR_ID, CSG1.O_C_LINK_ID
 			                            ) CSG 
 	                            ON CSG.CHAR_ID = CCM.CHAR_ID AND CSG.O_C_LINK_ID = CTCL.O_C_LINK_ID
@@ -487,7 +487,7 @@ namespace BelvaVia
 	                            CTCL.O_C_LINK_ID = CSU.O_C_LINK_ID AND CSU.LOGIN_NAME = '{2}'
 	                            LEFT JOIN (SELECT CSG1.CHAR_ID, CSG1.O_C_LINK_ID, SUM(CSG1.CAN_ADD) CAN_ADD, SUM(CSG1.CAN_MODIFY) CAN_MODIFY, SUM(CSG1.CAN_VIEW) CAN_VIEW 
 			                            FROM CUSTOM_CHAR_SEC_USER_GRP CSG1 	
-			                            LEFT JOIN USERS_IN_GROUP UIG ON UIG.GROUP_CODE = CSG1.USER_GROUP_ID AND UIG.LOGIN_NAME = '{2}'
+			                            INNER JOIN USERS_IN_GROUP UIG ON UIG.GROUP_CODE = CSG1.USER_GROUP_ID AND UIG.LOGIN_NAME = '{2}'
 			                            GROUP BY CSG1.CHAR_ID, CSG1.O_C_LINK_ID
 			                            ) CSG 
 	                            ON CSG.CHAR_ID = CCM.CHAR_ID AND CSG.O_C_LINK_ID = CTCL.O_C_LINK_ID
@@ -536,7 +536,7 @@ namespace BelvaVia
 	                            CTCL.O_C_LINK_ID = CSU.O_C_LINK_ID AND CSU.LOGIN_NAME = '{2}'
 	                            LEFT JOIN (SELECT CSG1.CHAR_ID, CSG1.O_C_LINK_ID, SUM(CSG1.CAN_ADD) CAN_ADD, SUM(CSG1.CAN_MODIFY) CAN_MODIFY, SUM(CSG1.CAN_VIEW) CAN_VIEW 
 			                            FROM CUSTOM_CHAR_SEC_USER_GRP CSG1 	
-			                            LEFT JOIN USERS_IN_GROUP UIG ON UIG.GROUP_CODE = CSG1.USER_GROUP_ID AND UIG.LOGIN_NAME = '{2}' 
+			                            INNER JOIN USERS_IN_GROUP UIG ON UIG.GROUP_CODE = CSG1.USER_GROUP_ID AND UIG.LOGIN_NAME = '{2}' 
 			                            GROUP BY CSG1.CHAR_ID, CSG1.O_C_LINK_ID
 			                            ) CSG 
 	                            ON CSG.CHAR_ID = CCM.CHAR_ID AND CSG.O_C_LINK_ID = CTCL.O_C_LINK_ID
@@ -600,7 +600,7 @@ namespace BelvaVia
                                 LEFT JOIN CUSTOM_CHAR_SEC_USER CSU ON CCM.CHAR_ID = CSU.CHAR_ID AND 
                                 COCL.O_C_LINK_ID = CSU.O_C_LINK_ID AND CSU.LOGIN_NAME = '{6}'
                                 LEFT JOIN (SELECT CSG1.CHAR_ID, CSG1.O_C_LINK_ID, SUM(CSG1.CAN_ADD) CAN_ADD, SUM(CSG1.CAN_MODIFY) CAN_MODIFY, SUM(CSG1.CAN_VIEW) CAN_VIEW FROM CUSTOM_CHAR_SEC_USER_GRP CSG1 	
-                                LEFT JOIN USERS_IN_GROUP UIG ON UIG.GROUP_CODE = CSG1.USER_GROUP_ID AND UIG.LOGIN_NAME = '{6}' GROUP BY CSG1.CHAR_ID, CSG1.O_C_LINK_ID) CSG 
+                                INNER JOIN USERS_IN_GROUP UIG ON UIG.GROUP_CODE = CSG1.USER_GROUP_ID AND UIG.LOGIN_NAME = '{6}' GROUP BY CSG1.CHAR_ID, CSG1.O_C_LINK_ID) CSG 
                                 ON CSG.CHAR_ID = CCM.CHAR_ID AND CSG.O_C_LINK_ID = COCL.O_C_LINK_ID
                                 INNER JOIN (SELECT OBJECT_TYPE,OBJECT_ID,OBJECT_REV_NO,CHAR_FIELD, CHAR_VALUE FROM (SELECT OBJECT_TYPE,OBJECT_ID,OBJECT_REV_NO, {4} FROM {8}
                                 UNION SELECT OBJECT_TYPE,OBJECT_ID,OBJECT_REV_NO, {4} FROM {9}) C
@@ -1338,21 +1338,21 @@ namespace BelvaVia
                                     DELETE FROM CSU FROM #GENO_TREE C			
 	                                        INNER JOIN CUSTOM_OBJ_TYPE_CLASS_LINK CLNK ON C.GENO_KEY = CLNK.OBJ_TYPE_ID AND C.OBJECT = CLNK.OBJ_TYPE
 	                                        INNER JOIN CUSTOM_CHAR_SEC_USER CSU ON CSU.O_C_LINK_ID = CLNK.O_C_LINK_ID 
-                                        WHERE CLNK.CLASS_ID = {2} AND CLNK.OBJ_TYPE_ID = {0} AND CLNK.OBJ_TYPE = {1}
+                                        WHERE CLNK.CLASS_ID = {2} AND CLNK.OBJ_TYPE = {1}
                                     DELETE FROM CSG
                                         FROM #GENO_TREE C		
 	                                        INNER JOIN CUSTOM_OBJ_TYPE_CLASS_LINK CLNK ON C.GENO_KEY = CLNK.OBJ_TYPE_ID AND C.OBJECT = CLNK.OBJ_TYPE
 	                                        INNER JOIN CUSTOM_CHAR_SEC_USER_GRP CSG ON CSG.O_C_LINK_ID = CLNK.O_C_LINK_ID 
-                                        WHERE CLNK.CLASS_ID = {2} AND CLNK.OBJ_TYPE_ID = {0} AND CLNK.OBJ_TYPE = {1}
+                                        WHERE CLNK.CLASS_ID = {2} AND CLNK.OBJ_TYPE = {1}
                                     DELETE FROM CWL
                                         FROM #GENO_TREE C		
 	                                        INNER JOIN CUSTOM_OBJ_TYPE_CLASS_LINK CLNK ON C.GENO_KEY = CLNK.OBJ_TYPE_ID AND C.OBJECT = CLNK.OBJ_TYPE
 	                                        INNER JOIN CUSTOM_CLASS_WORKFLOW_LINK CWL ON CWL.O_C_LINK_ID = CLNK.O_C_LINK_ID 
-                                        WHERE CLNK.CLASS_ID = {2} AND CLNK.OBJ_TYPE_ID = {0} AND CLNK.OBJ_TYPE = {1}
+                                        WHERE CLNK.CLASS_ID = {2} AND CLNK.OBJ_TYPE = {1}
                                     DELETE FROM CLNK
 	                                    FROM #GENO_TREE C		
 		                                    INNER JOIN CUSTOM_OBJ_TYPE_CLASS_LINK CLNK ON C.GENO_KEY = CLNK.OBJ_TYPE_ID AND C.OBJECT = CLNK.OBJ_TYPE
-	                                    WHERE CLNK.CLASS_ID = {2} AND CLNK.OBJ_TYPE_ID = {0} AND CLNK.OBJ_TYPE = {1}
+	                                    WHERE CLNK.CLASS_ID = {2} AND CLNK.OBJ_TYPE = {1}
                                 END";
                         break;
                     case 2019:
