@@ -227,7 +227,7 @@ namespace BelvaVia
                                  FROM UI_MASTER UI
                                     INNER JOIN UI_ITEM_CATEGORIES UIIT ON UIIT.UI_ID= UI.UI_ID 
                                     INNER JOIN UI_OBJECT_LINKS PUIOL ON PUIOL.UI_ID = UI.UI_ID
-	                                INNER JOIN UI_OBJECT_LINKS UIOL ON PUIOL.UI_ID = UIOL.PARENT_UI_OBJECT_LINK_ID
+	                                INNER JOIN UI_OBJECT_LINKS UIOL ON PUIOL.UI_OBJECT_LINK_ID = UIOL.PARENT_UI_OBJECT_LINK_ID
 	                                WHERE UI.PARENT_UI_ID = {0}
                                         AND UI.UI_ACCESSIBILITY = " + Convert.ToInt32(UIAccessibilityEnum.AccessType_Private) + @"
                                         AND PUIOL.OBJECT_ID = {2} AND PUIOL.OBJECT_TYPE = {3}
