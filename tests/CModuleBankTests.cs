@@ -46,6 +46,11 @@ namespace BelvaVia.Tests
             { CEnumerator.Modules.RADAR, 1001, new[] { "STATUS = 1", "42" }, new[] { "UPDATE RADAR_ACTIVITY_PROCESS SET STATUS = 1 WHERE RADAR_PROCESS_ID = 42" } },
             { CEnumerator.Modules.REQUEST_FOR_INFO, 20, new[] { "42", "7" }, new[] { "WHERE RFICR.USER_ID = 42 AND RFIC.RFI_ID = 7 AND RFIC.CONVERSATION_TYPE = 2" } },
             { CEnumerator.Modules.UICUSTOMIZATION, 7, new[] { "42", "UI_DESC", "8", "9", "10", "11", "" }, new[] { "(CUIOL.OBJECT_ID = 10 AND CUIOL.OBJECT_TYPE = 1 OR (CUIOL.OBJECT_ID = 11 AND CUIOL.OBJECT_TYPE = 2))" } },
+            { CEnumerator.Modules.PART, 34, new[] { "42" }, new[] { "WHERE PRI.RELATED_PART_ID = 42", "WHERE BD.CHILD_PART_ID = 42", "WO.OBJECT_ID = 42" } },
+            { CEnumerator.Modules.GENEALOGY, 1008, new[] { "IS_ACTIVE = 1", "7", "9" }, new[] { "SET IS_ACTIVE = 1 WHERE GENO_KEY = 7 AND GROUP_CODE = 9" } },
+            { CEnumerator.Modules.MAIL, 3002, new[] { "5", "admin", "3", "1", "0" }, new[] { "SET ENABLE_INT_MAIL = 1,ENABLE_EXT_MAIL = 0 WHERE", "VALUES(5,N'admin',3,1,0)" } },
+            { CEnumerator.Modules.ChangeManagement, 2014, new[] { "42", "7" }, new[] { "DELETE CRRA FROM CR_REQUESTS CRR" } },
+            { CEnumerator.Modules.RISK_MANAGEMENT, 1011, new[] { "42", "3", "8" }, new[] { "WHERE RRD.RISK_REGISTER_ID = 42 AND SL_NO >=3 AND SL_NO <= 8" } },
             { CEnumerator.Modules.Delegation, 6, new[] { "42", "" }, new[] { "WR.OBJECT_TYPE = 'TSK'", "WR.OBJECT_TYPE = 'DOC'", "WR.OBJECT_TYPE = 'DCR'", "WHERE DR.DELEGATION_ID = 42" } },
         };
 
