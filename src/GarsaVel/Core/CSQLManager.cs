@@ -28,8 +28,7 @@ namespace BelvaVia
             {
                 if (CConstants.miDBType == -1)
                 {
-                    string sFormattedMsg = CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 239, null, 1);
-                    throw new NucleusException(sFormattedMsg);
+                    throw new NucleusException(CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 239, null, 1));
                 }
 
                 switch (eModule)
@@ -187,7 +186,7 @@ namespace BelvaVia
                     sParamValues = new List<string>();
                     for (int i = 0; i < ParamValues.Count; i++)
                     {
-                        sParamValues.Add(ParamValues[i].ToString().Replace("'", "''").Replace("*_NCS_SINGLE_QUOTES_*", "'").Trim().ToString());
+                        sParamValues.Add(ParamValues[i].Replace("'", "''").Replace("*_NCS_SINGLE_QUOTES_*", "'").Trim());
                     }
 
                     sRetVal = sRetVal.Replace("'{", "N'{");
@@ -219,8 +218,7 @@ namespace BelvaVia
             {
                 if (CConstants.miDBType == -1)
                 {
-                    string sFormattedMsg = CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 239, null, 1);
-                    throw new NucleusException(sFormattedMsg);
+                    throw new NucleusException(CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 239, null, 1));
                 }
 
                 switch (eModule)
@@ -395,7 +393,7 @@ namespace BelvaVia
         {
             string sSQL = string.Empty;
             string sValues = string.Empty;
-            string sFChkFieldNames = string.Empty;
+            string sFieldNames = string.Empty;
             StringBuilder sbSQLBuilder = null;
             int iFieldCount = 0;
             
@@ -416,24 +414,24 @@ namespace BelvaVia
                         {
                             if (Convert.ToInt32(oDsParm.Tables[0].Rows[iFieldCount]["DataType"]) == (int)CEnumerator.DBManager.DataTypes.dbSTRING)
                             {
-                                if (sFChkFieldNames.Trim().Length == 0)
+                                if (sFieldNames.Trim().Length == 0)
                                 {
-                                    sFChkFieldNames = oDsParm.Tables[0].Rows[iFieldCount]["FieldName"].ToString();
-                                    sValues = ((oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString().Length == 0 || string.Compare(oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString(), "Null", true) == 0) ? "NULL" : "N'" + oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString().Replace("'", "''").ToString() + "' ");
+                                    sFieldNames = oDsParm.Tables[0].Rows[iFieldCount]["FieldName"].ToString();
+                                    sValues = ((oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString().Length == 0 || string.Compare(oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString(), "Null", true) == 0) ? "NULL" : "N'" + oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString().Replace("'", "''") + "' ");
                                 }
                                 else
                                 {
-                                    sFChkFieldNames += " , " + oDsParm.Tables[0].Rows[iFieldCount]["FieldName"].ToString();
-                                    sValues += " ," + ((oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString().Length == 0 || string.Compare(oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString(), "Null", true) == 0) ? "NULL" : " N'" + oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString().Replace("'", "''").ToString() + "' ");
+                                    sFieldNames += " , " + oDsParm.Tables[0].Rows[iFieldCount]["FieldName"].ToString();
+                                    sValues += " ," + ((oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString().Length == 0 || string.Compare(oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString(), "Null", true) == 0) ? "NULL" : " N'" + oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString().Replace("'", "''") + "' ");
                                 }
                             }
                             else if (Convert.ToInt32(oDsParm.Tables[0].Rows[iFieldCount]["DataType"]) == (int)CEnumerator.DBManager.DataTypes.dbDATETIME)
                             {
                                 DateTime dateTemp;
 
-                                if (sFChkFieldNames.Trim().Length == 0)
+                                if (sFieldNames.Trim().Length == 0)
                                 {
-                                    sFChkFieldNames = oDsParm.Tables[0].Rows[iFieldCount]["FieldName"].ToString();
+                                    sFieldNames = oDsParm.Tables[0].Rows[iFieldCount]["FieldName"].ToString();
                                     if (oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString().Length == 0 || string.Compare(oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString(), "Null", true) == 0)
                                     {
                                         sValues = "NULL";
@@ -446,7 +444,7 @@ namespace BelvaVia
                                 }
                                 else
                                 {
-                                    sFChkFieldNames += " , " + oDsParm.Tables[0].Rows[iFieldCount]["FieldName"].ToString();
+                                    sFieldNames += " , " + oDsParm.Tables[0].Rows[iFieldCount]["FieldName"].ToString();
                                     if (oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString().Length == 0 || string.Compare(oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString(), "Null", true) == 0)
                                     {
                                         sValues += " ," + "NULL";
@@ -460,14 +458,14 @@ namespace BelvaVia
                             }
                             else
                             {
-                                if (sFChkFieldNames.Trim().Length == 0)
+                                if (sFieldNames.Trim().Length == 0)
                                 {
-                                    sFChkFieldNames = oDsParm.Tables[0].Rows[iFieldCount]["FieldName"].ToString();
+                                    sFieldNames = oDsParm.Tables[0].Rows[iFieldCount]["FieldName"].ToString();
                                     sValues = ((oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString().Length == 0 || string.Compare(oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString(), "Null", true) == 0) ? "NULL" : oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString());
                                 }
                                 else
                                 {
-                                    sFChkFieldNames += " , " + oDsParm.Tables[0].Rows[iFieldCount]["FieldName"].ToString();
+                                    sFieldNames += " , " + oDsParm.Tables[0].Rows[iFieldCount]["FieldName"].ToString();
                                     sValues += " , " + ((oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString().Length == 0 || string.Compare(oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString(), "Null", true) == 0) ? "NULL" : oDsParm.Tables[0].Rows[iFieldCount]["Value"].ToString());
                                 }
                             }
@@ -478,7 +476,7 @@ namespace BelvaVia
 
                     sbSQLBuilder = new StringBuilder();
                     sbSQLBuilder.Append(sSQL);
-                    sbSQLBuilder.Append(sFChkFieldNames);
+                    sbSQLBuilder.Append(sFieldNames);
                     sbSQLBuilder.Append(") VALUES ( ");
                     sbSQLBuilder.Append(sValues);
                     sbSQLBuilder.Append(" ); ");
@@ -678,7 +676,6 @@ namespace BelvaVia
         /// <returns></returns>
         public static void ValidateMakeParm(ref string sValue)
         {
-            string sOldValue = sValue;
             string sTarget = "*";
             string sTargetRegex = @"\*";
 
@@ -773,29 +770,28 @@ namespace BelvaVia
 
                 if (oDrData == null || oDrData.ItemArray.Length == 0)
                 {
-                    string sFormattedMsg = CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 2, null, 1);
-                    throw new CalreDor.NucleusException(sFormattedMsg);
+                    throw new CalreDor.NucleusException(CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 2, null, 1));
                 }
 
-                for (int iTempVar = 0; iTempVar < oDrData.ItemArray.Length; iTempVar++)
+                for (int iColumn = 0; iColumn < oDrData.ItemArray.Length; iColumn++)
                 {
-                    String sTemp = oDrData.ItemArray[iTempVar].GetType().ToString().Replace("System.", "");
-                    if (sTemp.Contains("Int"))
+                    String sTypeName = oDrData.ItemArray[iColumn].GetType().ToString().Replace("System.", "");
+                    if (sTypeName.Contains("Int"))
                         eDataType = CEnumerator.DBManager.DataTypes.dbINT;
-                    else if (sTemp.Contains("String"))
+                    else if (sTypeName.Contains("String"))
                         eDataType = CEnumerator.DBManager.DataTypes.dbSTRING;
-                    else if (sTemp.Contains("Single"))
+                    else if (sTypeName.Contains("Single"))
                         eDataType = CEnumerator.DBManager.DataTypes.dbFLOAT;
-                    else if (sTemp.Contains("Double"))
+                    else if (sTypeName.Contains("Double"))
                         eDataType = CEnumerator.DBManager.DataTypes.dbDOUBLE;
-                    else if (sTemp.Contains("DateTime"))
+                    else if (sTypeName.Contains("DateTime"))
                         eDataType = CEnumerator.DBManager.DataTypes.dbDATETIME;
-                    else if (sTemp.Contains("Bool"))
+                    else if (sTypeName.Contains("Bool"))
                         eDataType = CEnumerator.DBManager.DataTypes.dbBOOL;
-                    else if (sTemp.Contains("Decimal"))
+                    else if (sTypeName.Contains("Decimal"))
                         eDataType = CEnumerator.DBManager.DataTypes.dbDECIMAL;
 
-                    CSQLManager.MakeParm(ref rDsParam, oDrData.Table.Columns[iTempVar].ColumnName, eDataType, oDrData.ItemArray[iTempVar].ToString(), CEnumerator.DBManager.DBOperators.Equal);
+                    CSQLManager.MakeParm(ref rDsParam, oDrData.Table.Columns[iColumn].ColumnName, eDataType, oDrData.ItemArray[iColumn].ToString(), CEnumerator.DBManager.DBOperators.Equal);
                 }
             }
             catch (Exception oEx)
@@ -803,8 +799,7 @@ namespace BelvaVia
                 sMessage = new List<string>();
                 sMessage.Add(oEx.Message);
 
-                String formattedMsg = CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 1, sMessage, 1);
-                throw new NucleusException(formattedMsg);
+                throw new NucleusException(CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 1, sMessage, 1));
             }
             finally
             {
@@ -844,14 +839,12 @@ namespace BelvaVia
 
                 if (!(oDsInput != null && oDsInput.Tables.Count > 0 && oDsInput.Tables[0].Rows.Count > 0))
                 {
-                    string formattedMsg = CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 2, null, 1);
-                    throw new NucleusException(formattedMsg);
+                    throw new NucleusException(CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 2, null, 1));
                 }
 
                 if (CConstants.miDBType == -1)
                 {
-                    string formattedMsg = CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 240, null, 1);
-                    throw new NucleusException(formattedMsg);
+                    throw new NucleusException(CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 240, null, 1));
                 }
 
                 if (CConstants.miDBType == (int)CEnumerator.DBType.MSSQL)
@@ -959,8 +952,7 @@ namespace BelvaVia
                 sMessage = new List<string>();
                 sMessage.Add(oEx.Message);
 
-                string formattedMsg = CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 1, sMessage, 1);
-                throw new NucleusException(formattedMsg);
+                throw new NucleusException(CMsgManager.GetMessage(CEnumerator.Modules.UTILITIES, 1, sMessage, 1));
             }
             finally
             {
@@ -1477,7 +1469,7 @@ namespace BelvaVia
         {
             string sSQL = string.Empty;
             StringBuilder sbBuilder = null;
-            int iTempVar = 0;
+            int iRowCount = 0;
 
             try
             {
@@ -1487,26 +1479,26 @@ namespace BelvaVia
                 sSQL = "SELECT COUNT(1) FROM " + sTableName + " WHERE ";
                 if (oDsFilterDefinition != null && oDsFilterDefinition.Tables.Count > 0 && oDsFilterDefinition.Tables[0].Columns.Count == 3 && oDsFilterDefinition.Tables[0].Columns.Contains("FieldName") && oDsFilterDefinition.Tables[0].Columns.Contains("DataType") && oDsFilterDefinition.Tables[0].Columns.Contains("Value"))
                 {
-                    iTempVar = oDsFilterDefinition.Tables[0].Rows.Count;
+                    iRowCount = oDsFilterDefinition.Tables[0].Rows.Count;
                     
                     sbBuilder = new StringBuilder();
-                    for (int iCountFieledCount = 0; iCountFieledCount < iTempVar; iCountFieledCount++)
+                    for (int iRow = 0; iRow < iRowCount; iRow++)
                     {
                         if(sbBuilder.Length > 0) sbBuilder.Append(" AND ");
-                        sbBuilder.Append(oDsFilterDefinition.Tables[0].Rows[iCountFieledCount]["FieldName"].ToString());
-                        if (string.Compare(oDsFilterDefinition.Tables[0].Rows[iCountFieledCount]["Value"].ToString(), "NULL", true) == 0)
+                        sbBuilder.Append(oDsFilterDefinition.Tables[0].Rows[iRow]["FieldName"].ToString());
+                        if (string.Compare(oDsFilterDefinition.Tables[0].Rows[iRow]["Value"].ToString(), "NULL", true) == 0)
                         {
                             sbBuilder.Append(" IS NULL ");
                         }
                         else
                         {
                             sbBuilder.Append(" = ");
-                            if (Convert.ToInt32(oDsFilterDefinition.Tables[0].Rows[iCountFieledCount]["DataType"]) == (int)CEnumerator.DBManager.DataTypes.dbSTRING
-                                || Convert.ToInt32(oDsFilterDefinition.Tables[0].Rows[iCountFieledCount]["DataType"]) == (int)CEnumerator.DBManager.DataTypes.dbDATETIME)
+                            if (Convert.ToInt32(oDsFilterDefinition.Tables[0].Rows[iRow]["DataType"]) == (int)CEnumerator.DBManager.DataTypes.dbSTRING
+                                || Convert.ToInt32(oDsFilterDefinition.Tables[0].Rows[iRow]["DataType"]) == (int)CEnumerator.DBManager.DataTypes.dbDATETIME)
                                 sbBuilder.Append("*_NCS_SINGLE_QUOTES_*");
-                            sbBuilder.Append(oDsFilterDefinition.Tables[0].Rows[iCountFieledCount]["Value"].ToString());
-                            if (Convert.ToInt32(oDsFilterDefinition.Tables[0].Rows[iCountFieledCount]["DataType"]) == (int)CEnumerator.DBManager.DataTypes.dbSTRING
-                                || Convert.ToInt32(oDsFilterDefinition.Tables[0].Rows[iCountFieledCount]["DataType"]) == (int)CEnumerator.DBManager.DataTypes.dbDATETIME)
+                            sbBuilder.Append(oDsFilterDefinition.Tables[0].Rows[iRow]["Value"].ToString());
+                            if (Convert.ToInt32(oDsFilterDefinition.Tables[0].Rows[iRow]["DataType"]) == (int)CEnumerator.DBManager.DataTypes.dbSTRING
+                                || Convert.ToInt32(oDsFilterDefinition.Tables[0].Rows[iRow]["DataType"]) == (int)CEnumerator.DBManager.DataTypes.dbDATETIME)
                                 sbBuilder.Append("*_NCS_SINGLE_QUOTES_*");
                         }
 
