@@ -16,7 +16,7 @@ namespace BelvaVia
                                 PART_NO AS OBJECT_NUMBER,PART_DESC AS OBJECT_DESC 
                                 FROM PART_MASTER 
                                 WHERE PART_ID= {0}";
-                        if (Wrench_Shared.CConstants.miDBType == 1)
+                        if (Wrench_Shared.CConstants.miDBType == (int)Wrench_Shared.CEnumerator.DBType.Oracle)
                             strSQL = @"";
 
                         break;

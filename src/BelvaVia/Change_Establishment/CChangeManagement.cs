@@ -19,7 +19,7 @@ namespace BelvaVia
 
 
                                   "                                 FROM DCN_MST DM WHERE DCN_ID ={0}";
-                        if (CConstants.miDBType == 1)
+                        if (CConstants.miDBType == (int)CEnumerator.DBType.Oracle)
                             sSQL = "";
                         break;
 

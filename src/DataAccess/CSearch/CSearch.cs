@@ -43,7 +43,7 @@ namespace BelvaVia
                     case 7:
                         str = "  DOC_INFO.DOC_STATUS<> " + 3 + "\r\n                                    AND NOT EXISTS(SELECT IDOC_ID as OBJECT_ID FROM PART_DOCUMENTS WHERE PART_DOCUMENTS.IDOC_ID =DOC_INFO.IDOC_ID  \r\n                                    UNION\r\n                                    SELECT OBJECT_ID FROM WBS_OBJECTS WHERE WBS_OBJECTS.OBJECT_ID =DOC_INFO.IDOC_ID AND OBJECT_TYPE=" + 0 + @"
                                     UNION 
-                                    SELECT OBJECT_ID FROM WF_RUN WHERE WF_RUN.OBJECT_ID =DOC_INFO.IDOC_ID AND OBJECT_TYPE='" + CSQLManager.GetObjectTypeCode((Wrench_Shared.CEnumerator.Objects)0, (Wrench_Shared.CEnumerator.Modules)16) + "') ";
+                                    SELECT OBJECT_ID FROM WF_RUN WHERE WF_RUN.OBJECT_ID =DOC_INFO.IDOC_ID AND OBJECT_TYPE='" + CSQLManager.GetObjectTypeCode(Wrench_Shared.CEnumerator.Objects.DOCUMENT, Wrench_Shared.CEnumerator.Modules.WORKFLOW) + "') ";
                         break;
 
                     case 8:
@@ -147,10 +147,10 @@ namespace BelvaVia
                         break;
 
                     case 28:
-                        str = "LEFT JOIN \r\n\t\t\t\t\t\t\t\t\t    (\t\r\n\t\t\t\t\t\t\t\t\t\t\tSELECT OBJECT_ID,RUN_ID,WF_TEAM_ID FROM WF_RUN  WHERE OBJECT_TYPE = '" + CSQLManager.GetObjectTypeCode((Wrench_Shared.CEnumerator.Objects)0, (Wrench_Shared.CEnumerator.Modules)16) + @"'
+                        str = "LEFT JOIN \r\n\t\t\t\t\t\t\t\t\t    (\t\r\n\t\t\t\t\t\t\t\t\t\t\tSELECT OBJECT_ID,RUN_ID,WF_TEAM_ID FROM WF_RUN  WHERE OBJECT_TYPE = '" + CSQLManager.GetObjectTypeCode(Wrench_Shared.CEnumerator.Objects.DOCUMENT, Wrench_Shared.CEnumerator.Modules.WORKFLOW) + @"'
 											UNION ALL
 											SELECT WO.OBJECT_ID, WF.RUN_ID,WF.WF_TEAM_ID FROM WF_RUN WF
-											INNER JOIN WBS_OBJECTS WO ON WO.TASK_ID = WF.OBJECT_ID AND WF.OBJECT_TYPE = '" + CSQLManager.GetObjectTypeCode((Wrench_Shared.CEnumerator.Objects)1, (Wrench_Shared.CEnumerator.Modules)16) + @"'
+											INNER JOIN WBS_OBJECTS WO ON WO.TASK_ID = WF.OBJECT_ID AND WF.OBJECT_TYPE = '" + CSQLManager.GetObjectTypeCode(Wrench_Shared.CEnumerator.Objects.TASK, Wrench_Shared.CEnumerator.Modules.WORKFLOW) + @"'
                                             AND WO.LINK_TYPE = " + 0 + " AND WO.OBJECT_TYPE = " + 0 + @" 
                                             INNER JOIN WBS_DETAILS WD ON WD.TASK_ID = WO.TASK_ID
                                             AND WD.IS_DOCUMENTTASK = 1 
@@ -725,10 +725,10 @@ namespace BelvaVia
                         break;
 
                     case 68:
-                        str = "LEFT JOIN \r\n\t\t\t\t\t\t\t\t\t    (\t\r\n\t\t\t\t\t\t\t\t\t\t\tSELECT OBJECT_ID,RUN_ID,WF_TEAM_ID FROM WF_RUN  WHERE OBJECT_TYPE = '" + CSQLManager.GetObjectTypeCode((Wrench_Shared.CEnumerator.Objects)0, (Wrench_Shared.CEnumerator.Modules)16) + @"'
+                        str = "LEFT JOIN \r\n\t\t\t\t\t\t\t\t\t    (\t\r\n\t\t\t\t\t\t\t\t\t\t\tSELECT OBJECT_ID,RUN_ID,WF_TEAM_ID FROM WF_RUN  WHERE OBJECT_TYPE = '" + CSQLManager.GetObjectTypeCode(Wrench_Shared.CEnumerator.Objects.DOCUMENT, Wrench_Shared.CEnumerator.Modules.WORKFLOW) + @"'
 											UNION ALL
 											SELECT WO.OBJECT_ID, WF.RUN_ID,WF.WF_TEAM_ID FROM WF_RUN WF
-											INNER JOIN WBS_OBJECTS WO ON WO.TASK_ID = WF.OBJECT_ID AND WF.OBJECT_TYPE = '" + CSQLManager.GetObjectTypeCode((Wrench_Shared.CEnumerator.Objects)1, (Wrench_Shared.CEnumerator.Modules)16) + @"'
+											INNER JOIN WBS_OBJECTS WO ON WO.TASK_ID = WF.OBJECT_ID AND WF.OBJECT_TYPE = '" + CSQLManager.GetObjectTypeCode(Wrench_Shared.CEnumerator.Objects.TASK, Wrench_Shared.CEnumerator.Modules.WORKFLOW) + @"'
                                             AND WO.LINK_TYPE = " + 0 + " AND WO.OBJECT_TYPE = " + 0 + @" 
                                             INNER JOIN WBS_DETAILS WD ON WD.TASK_ID = WO.TASK_ID
                                             AND WD.IS_DOCUMENTTASK = 1 
@@ -890,13 +890,13 @@ namespace BelvaVia
 
                     case 90:
                         str = " STUFF((SELECT (','+ WFTD.STAGE_NAME) FROM WF_TEAM_STAGE_DET WFTD\r\n                                INNER JOIN WF_RUN_STAGE_STATUS WFRSS ON WFRSS.STAGE_ID = WFTD.STAGE_ID  AND WFRSS.STATUS=" + 0 + @"
-                                INNER JOIN WF_RUN WR1 ON WR1.RUN_ID=WFRSS.RUN_ID AND	 WR1.OBJECT_ID = WD.TASK_ID AND WR1.OBJECT_TYPE='" + CSQLManager.GetObjectTypeCode((Wrench_Shared.CEnumerator.Objects)1, (Wrench_Shared.CEnumerator.Modules)16) + @"'
+                                INNER JOIN WF_RUN WR1 ON WR1.RUN_ID=WFRSS.RUN_ID AND	 WR1.OBJECT_ID = WD.TASK_ID AND WR1.OBJECT_TYPE='" + CSQLManager.GetObjectTypeCode(Wrench_Shared.CEnumerator.Objects.TASK, Wrench_Shared.CEnumerator.Modules.WORKFLOW) + @"'
                                 AND WFTD.WF_TEAM_ID=WR1.WF_TEAM_ID 
                                 ORDER BY WFTD.STAGE_NAME FOR XML PATH ('')),1,1,'') AS CURRENT_STAGE";
                         break;
 
                     case 91:
-                        str = "LEFT JOIN WF_RUN WR ON WR.OBJECT_ID = WD.TASK_ID AND WR.OBJECT_TYPE = '" + CSQLManager.GetObjectTypeCode((Wrench_Shared.CEnumerator.Objects)1, (Wrench_Shared.CEnumerator.Modules)16) + @"'
+                        str = "LEFT JOIN WF_RUN WR ON WR.OBJECT_ID = WD.TASK_ID AND WR.OBJECT_TYPE = '" + CSQLManager.GetObjectTypeCode(Wrench_Shared.CEnumerator.Objects.TASK, Wrench_Shared.CEnumerator.Modules.WORKFLOW) + @"'
                                             LEFT JOIN WF_RUN_ROUTING_HISTORY RH ON RH.RUN_ID = WR.RUN_ID AND RH.ROUTE_SUB_TYPE = " + 2 + " AND RH.STATUS = " + 0 + @"
                                             LEFT JOIN WF_TEAM_STAGE_DET WSD ON WSD.STAGE_ID = RH.SENT_TO_STAGE_ID AND WSD.WF_TEAM_ID = WR.WF_TEAM_ID
                                             LEFT JOIN WF_RUN_STAGE_STATUS WRSS1 ON WRSS1.RUN_ID = WR.RUN_ID AND WRSS1.STATUS = " + 0;
@@ -1080,19 +1080,19 @@ namespace BelvaVia
 			                                  CROSS APPLY
 			                                  (
 				                                SELECT  CASE PFL.OPERATION_TYPE   
-				                                 WHEN    " + 0 + " THEN '" + (Wrench_Shared.CEnumerator.PersonalFolder.Operations)0 + @"'
-                                                 WHEN    " + 1 + " THEN '" + (Wrench_Shared.CEnumerator.PersonalFolder.Operations)1 + @"'
-                                                 WHEN    " + 2 + " THEN '" + (Wrench_Shared.CEnumerator.PersonalFolder.Operations)2 + @"'
-                                                 WHEN    " + 3 + " THEN '" + (Wrench_Shared.CEnumerator.PersonalFolder.Operations)3 + @"'
-                                                 WHEN    " + 4 + " THEN '" + (Wrench_Shared.CEnumerator.PersonalFolder.Operations)4 + @"'
-                                                 WHEN    " + 5 + " THEN '" + (Wrench_Shared.CEnumerator.PersonalFolder.Operations)5 + @"'
-                                                 WHEN    " + 6 + " THEN '" + (Wrench_Shared.CEnumerator.PersonalFolder.Operations)6 + @"'
+				                                 WHEN    " + 0 + " THEN '" + Wrench_Shared.CEnumerator.PersonalFolder.Operations.Create + @"'
+                                                 WHEN    " + 1 + " THEN '" + Wrench_Shared.CEnumerator.PersonalFolder.Operations.Rename + @"'
+                                                 WHEN    " + 2 + " THEN '" + Wrench_Shared.CEnumerator.PersonalFolder.Operations.Delete + @"'
+                                                 WHEN    " + 3 + " THEN '" + Wrench_Shared.CEnumerator.PersonalFolder.Operations.Move + @"'
+                                                 WHEN    " + 4 + " THEN '" + Wrench_Shared.CEnumerator.PersonalFolder.Operations.Copy + @"'
+                                                 WHEN    " + 5 + " THEN '" + Wrench_Shared.CEnumerator.PersonalFolder.Operations.Share + @"'
+                                                 WHEN    " + 6 + " THEN '" + Wrench_Shared.CEnumerator.PersonalFolder.Operations.Publish + @"'
                                                  WHEN    " + 7 + " THEN 'UnPublish'" + @"
-                                                 WHEN    " + 5 + " THEN '" + (Wrench_Shared.CEnumerator.PersonalFolder.Operations)5 + @"'
+                                                 WHEN    " + 5 + " THEN '" + Wrench_Shared.CEnumerator.PersonalFolder.Operations.Share + @"'
                                                  WHEN    " + 12 + " THEN 'Assign Custom property LOV'" + @"
                                                  WHEN    " + 13 + " THEN 'Assign Custom property LOV'" + @"
-                                                 WHEN    " + 14 + " THEN '" + (Wrench_Shared.CEnumerator.PersonalFolder.Operations)14 + @"'
-                                                 WHEN    " + 15 + " THEN '" + (Wrench_Shared.CEnumerator.PersonalFolder.Operations)15 + @"'
+                                                 WHEN    " + 14 + " THEN '" + Wrench_Shared.CEnumerator.PersonalFolder.Operations.Upload + @"'
+                                                 WHEN    " + 15 + " THEN '" + Wrench_Shared.CEnumerator.PersonalFolder.Operations.Download + @"'
                                                  END AS  OPERATION_NAME
                                               )DRV {2}) PERSONAL_FOLDER_OPERATION_LOG {3}
                                                 ";

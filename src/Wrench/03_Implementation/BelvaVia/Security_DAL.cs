@@ -32,7 +32,7 @@ namespace BelvaVia
                                 FROM  SEC_OBJECT_USER WITH(NOLOCK)
                                 WHERE LOGIN_NAME = '{0}'
                                 AND OBJECT_TYPE = {1} AND OBJECT_ID = {2}";
-                        if (CConstants.miDBType == 1)
+                        if (CConstants.miDBType == (int)CEnumerator.DBType.Oracle)
                             sSQL = "";
                         break;
                     case 2:
