@@ -9,14 +9,14 @@ namespace BelvaVia
     {
         public static string GetSQL(int iIndex)
         {
-            string GetSQL = string.Empty;
+            string sSQL = string.Empty;
             try
             {
                 switch (iIndex)
                 {
                    
                     case 1:
-                        GetSQL ="/*INPUT*/"+
+                        sSQL ="/*INPUT*/"+
                                 "\r\n                                DECLARE @ListReindexData int =1"+
                                 "\r\n                                DECLARE @InputTable nvarchar(1000) =null"+
                                 "\r\n                                DECLARE @TotalPageCount float= 0"+
@@ -110,7 +110,7 @@ namespace BelvaVia
                                 "\r\n                               ";
                         break;
                     case 2:
-                        GetSQL = "SELECT R.DATABASE_ID,DB.name AS DATABASE_NAME,"+
+                        sSQL = "SELECT R.DATABASE_ID,DB.name AS DATABASE_NAME,"+
                                 "\r\n                                R.SESSION_ID,R.COMMAND,CONVERT(NUMERIC(6,2),R.percent_complete) AS [PERCENT_COMPLETE],"+
                                 "\r\n                                CONVERT(VARCHAR(20),DATEADD(ms,R.estimated_completion_time,GetDate()),20) AS [ETA_COMPLETION_TIME],"+
                                 "\r\n                                CONVERT(NUMERIC(10,2),R.total_elapsed_time/1000.0/60.0) AS [ELAPSED_MIN],"+
@@ -125,7 +125,7 @@ namespace BelvaVia
 
                         break;
                     case 3:
-                        GetSQL = "DECLARE @SYSTEM_INFO NVARCHAR(MAX)"+
+                        sSQL = "DECLARE @SYSTEM_INFO NVARCHAR(MAX)"+
                                 "\r\n                                BEGIN TRY"+
                                 "\r\n                                DECLARE @TABLE_CPU_INFO TABLE"+
                                 "\r\n                                ("+
@@ -204,7 +204,7 @@ namespace BelvaVia
                         break;
                     
                         case 4:
-                            GetSQL = "DECLARE @TimeZone VARCHAR(50)"+
+                            sSQL = "DECLARE @TimeZone VARCHAR(50)"+
                         "\r\n                        BEGIN TRY"+
                         "\r\n                        if @@VERSION not like '%Microsoft SQL Azure%'"+
                         "\r\n                        begin"+
@@ -221,7 +221,7 @@ namespace BelvaVia
                         "\r\n                        END CATCH";
                             break;
                         case 5:
-                            GetSQL =" SELECT NAME AS WRENCH_DB_NAME,"+
+                            sSQL =" SELECT NAME AS WRENCH_DB_NAME,"+
                                     "\r\n                        ISNULL({0}+' ','')+ LTRIM(RTRIM( FORMAT(SYSDATETIMEOFFSET(), 'zzz'))) AS SERVER_TIMEZONE,NULL AS SERVICE_TIME_ZONE,"+
                                     "\r\n                        (SELECT CAST(SUM(SIZE)/1024.0 AS DECIMAL(18,2)) FROM SYS.DATABASE_FILES WHERE TYPE=0) AS SERVICE_TIME_ZONE,"+
                                     "\r\n                        (select count(1) from sys.triggers) AS USER_TRIGGERS_COUNT,"+
@@ -232,10 +232,10 @@ namespace BelvaVia
                                     "\r\n                        from sys.databases where db_id()=database_id";
                             break;
                             case 6:
-                            GetSQL = "SELECT  @@VERSION AS SQL_SERVER_VERSION";
+                            sSQL = "SELECT  @@VERSION AS SQL_SERVER_VERSION";
                             break;
                         case 7:
-                            GetSQL = "IF OBJECT_ID('TEMPDB..#TMP_MODULE_TABLES') IS NOT NULL"+
+                            sSQL = "IF OBJECT_ID('TEMPDB..#TMP_MODULE_TABLES') IS NOT NULL"+
                                 "\r\n                        DROP TABLE #TMP_MODULE_TABLES"+
                                 "\r\n                        CREATE TABLE #TMP_MODULE_TABLES "+
                                 "\r\n                        ("+
@@ -353,7 +353,7 @@ namespace BelvaVia
 
                             break;
                         case 8:
-                        GetSQL ="SELECT JOB_NAME	,CATEGORY,OWNER,ENABLED,SCHEDULED,DESCRIPTION,OCCURS,OCCURS_DETAIL,FREQUENCY,AVG_DURATION_IN_SEC,NEXT_RUN_DATE"+
+                        sSQL ="SELECT JOB_NAME	,CATEGORY,OWNER,ENABLED,SCHEDULED,DESCRIPTION,OCCURS,OCCURS_DETAIL,FREQUENCY,AVG_DURATION_IN_SEC,NEXT_RUN_DATE"+
                     "\r\n                    FROM ("+
                     "\r\n                    SELECT	 [JOB_NAME] = [jobs].[name]"+
 		            "\r\n		            ,[CATEGORY] = [categories].[name]"+
@@ -464,7 +464,7 @@ namespace BelvaVia
                     "\r\n                            ";
                     break;
                     case 9:
-                        GetSQL = "SELECT  RA.ACTIVITY_ID	,RA.ACTIVITY_NAME,RAP.PROCESS_START PROCESS_DATE,RAP.PROCESSED_BY,"+
+                        sSQL = "SELECT  RA.ACTIVITY_ID	,RA.ACTIVITY_NAME,RAP.PROCESS_START PROCESS_DATE,RAP.PROCESSED_BY,"+
 		                "\r\n                RAP.PROCESS_RESULTS ,RAP.PROCESS_RESULT_FILE_PATH "+
                         "\r\n                FROM RADAR_ACTIVITIES RA "+
 			                    "\r\n                    OUTER APPLY"+
@@ -476,7 +476,7 @@ namespace BelvaVia
 			             "\r\n                WHERE RA.IS_ACTIVE=1";
                         break;
                     case 10:
-                        GetSQL = "SELECT   MEMBER.NAME AS DB_USER  , ROLE.NAME AS ROLENAME"+
+                        sSQL = "SELECT   MEMBER.NAME AS DB_USER  , ROLE.NAME AS ROLENAME"+
                         "\r\n                        FROM SYS.SERVER_ROLE_MEMBERS  "+
                         "\r\n                        INNER JOIN SYS.SERVER_PRINCIPALS AS ROLE  "+
                         "\r\n                            ON SYS.SERVER_ROLE_MEMBERS.ROLE_PRINCIPAL_ID = ROLE.PRINCIPAL_ID  "+
@@ -491,7 +491,7 @@ namespace BelvaVia
                         break;
                 
                     case 11:
-                        GetSQL = "\r\n                        DECLARE @PATH NVARCHAR(MAX)"+
+                        sSQL = "\r\n                        DECLARE @PATH NVARCHAR(MAX)"+
                         "\r\n                        set @PATH=("+
                         "\r\n                        select a.value('(EventFileTarget/File/@name)[1]', 'nvarchar(4000)') from("+
                         "\r\n                        SELECT CAST(xet.target_data as xml) a"+
@@ -541,7 +541,7 @@ namespace BelvaVia
                         break;
                     case 12:
 
-                        GetSQL = "DECLARE @DB_DRIVE NVARCHAR(100)"+
+                        sSQL = "DECLARE @DB_DRIVE NVARCHAR(100)"+
                                 "\r\n                        SELECT @DB_DRIVE= LEFT(physical_name,1) FROM sys.database_files  WHERE type=0"+
                                 "\r\n                        DECLARE @TABLE TABLE (DRIVE NVARCHAR(10), MB_FREE INT)"+
                                 "\r\n                        INSERT INTO @TABLE"+
@@ -550,7 +550,7 @@ namespace BelvaVia
                                 "\r\n                         FROM @TABLE WHERE DRIVE=@DB_DRIVE";
                         break;
                         case 13:
-                        GetSQL = "SELECT ROW_NUMBER () OVER(ORDER BY USER_SEEKS DESC) AS SL_NO,"+
+                        sSQL = "SELECT ROW_NUMBER () OVER(ORDER BY USER_SEEKS DESC) AS SL_NO,"+
 				        "\r\n	                        databases.name AS [DATABASE_NAME],"+
 				        "\r\n	                        dm_db_missing_index_details.statement AS TABLE_NAME,"+
 				        "\r\n	                        dm_db_missing_index_details.EQUALITY_COLUMNS,"+
@@ -571,7 +571,7 @@ namespace BelvaVia
                         "\r\n                        ORDER BY  USER_SEEKS DESC";
                         break;
                         case 14:
-                                    GetSQL ="SELECT TABLE_NAME,	SCHEMA_NAME,	ROWS,	TOTAL_SPACE_MB	,CREATE_DATE  FROM ("+
+                                    sSQL ="SELECT TABLE_NAME,	SCHEMA_NAME,	ROWS,	TOTAL_SPACE_MB	,CREATE_DATE  FROM ("+
                                     "\r\n                        SELECT  A.TABLE_NAME,B.SchemaName SCHEMA_NAME,"+
                                     "\r\n                        B.rows AS ROWS, B.TotalSpaceMB TOTAL_SPACE_MB,A.CREATE_DATE"+
                                     "\r\n                        FROM"+
@@ -623,7 +623,7 @@ namespace BelvaVia
 
                             break;
                         case 15:
-                            GetSQL = "/*Daily=2*/"+
+                            sSQL = "/*Daily=2*/"+
                                     "\r\n                        SELECT ACTIVITY_ID,	ACTIVITY_NAME FROM RADAR_ACTIVITIES WHERE ACTIVITY_MODE=2" +
                                     " \r\n                            AND PROCESS_INTERVAL=2" +
                                     " AND GETDATE()> DATEADD(DD,1,ISNULL(LAST_PROCESSED_ON,'01-01-1900'))"+
@@ -648,13 +648,13 @@ namespace BelvaVia
                                     "\r\n                            AND IS_ACTIVE=1 {0}";
                             break;
                         case 16:
-                            GetSQL = "SELECT "+
+                            sSQL = "SELECT "+
                             "\r\n                        ACTIVITY_ID	,ACTIVITY_NAME	,ACTIVITY_TYPE	,ACTIVITY_MODE	,IS_ACTIVE	,PROCESS_INTERVAL	,IS_APPLICABLE_IN_AZURE	,"+
                             "\r\n                        DB_SECURITY_LEVEL	,PROCESS_DUE_DATE	,PROCESS_START_TIME	,EMAIL_ID	,LAST_PROCESSED_ON"+
                             "\r\n                        FROM RADAR_ACTIVITIES WHERE IS_ACTIVE=1 AND ACTIVITY_ID={0}";
                             break;
                         case 17:
-                            GetSQL = "DECLARE @TRES TABLE( TraceFlag INT,	Status	INT,Global	INT,Session INT)"+
+                            sSQL = "DECLARE @TRES TABLE( TraceFlag INT,	Status	INT,Global	INT,Session INT)"+
                                     "\r\n                        INSERT INTO @TRES"+
                                     "\r\n                        EXEC(N'DBCC TRACESTATUS')"+
                                     "\r\n                        SELECT STATUS AS TRACE_STATUS  , CONFIG_EXIST  FROM @TRES M"+
@@ -667,13 +667,13 @@ namespace BelvaVia
                                     "\r\n                        CE";
                             break;
                         case 18:
-                            GetSQL ="SELECT "+
+                            sSQL ="SELECT "+
                             "\r\n                        ACTIVITY_ID	,ACTIVITY_NAME	,ACTIVITY_TYPE	,ACTIVITY_MODE	,IS_ACTIVE	,PROCESS_INTERVAL	,IS_APPLICABLE_IN_AZURE	,"+
                             "\r\n                        DB_SECURITY_LEVEL	,PROCESS_DUE_DATE	,PROCESS_START_TIME	,EMAIL_ID	,LAST_PROCESSED_ON"+
                             "\r\n                        FROM RADAR_ACTIVITIES";
                             break;
                         case 19:
-                            GetSQL = "SELECT TOP(30) "+
+                            sSQL = "SELECT TOP(30) "+
                             "\r\n                        CREATION_TIME ,LAST_EXECUTION_TIME ,TOTAL_PHYSICAL_READS  ,TOTAL_LOGICAL_READS,TOTAL_LOGICAL_WRITES"+
                             "\r\n                        , EXECUTION_COUNT, TOTAL_WORKER_TIME, TOTAL_ELAPSED_TIME, TOTAL_ELAPSED_TIME / EXECUTION_COUNT AVG_ELAPSED_TIME,MAX_ROWS,MAX_DOP,"+
                             "\r\n                        MAX_GRANT_KB/1024.0 MAX_GRANT_MB, MAX_USED_GRANT_KB/1024.0 MAX_USED_GRANT_MB ,MAX_USED_THREADS "+
@@ -685,22 +685,22 @@ namespace BelvaVia
                             "\r\n                        ORDER BY TOTAL_ELAPSED_TIME / EXECUTION_COUNT DESC";
                             break;
                         case 20:
-                            GetSQL ="";
+                            sSQL ="";
                             break;
                         case 21:
-                            GetSQL = "";
+                            sSQL = "";
                             break;
                         case 1001:
-                            GetSQL = "UPDATE RADAR_ACTIVITY_PROCESS SET {0} WHERE RADAR_PROCESS_ID = {1}";
+                            sSQL = "UPDATE RADAR_ACTIVITY_PROCESS SET {0} WHERE RADAR_PROCESS_ID = {1}";
                             break;
                         case 1002:
-                            GetSQL = "UPDATE RADAR_ACTIVITY_PROCESS SET {0} WHERE ACTIVITY_ID = {1} {2}";
+                            sSQL = "UPDATE RADAR_ACTIVITY_PROCESS SET {0} WHERE ACTIVITY_ID = {1} {2}";
                             break;
                         case 1003:
-                            GetSQL = "UPDATE RADAR_ACTIVITIES SET {0} WHERE ACTIVITY_ID = {1}";
+                            sSQL = "UPDATE RADAR_ACTIVITIES SET {0} WHERE ACTIVITY_ID = {1}";
                             break;
                         case 4001:
-                            GetSQL = "\r\n                    dbcc traceon(1222,-1)                    "+
+                            sSQL = "\r\n                    dbcc traceon(1222,-1)                    "+
                                 "\r\n                    IF NOT EXISTS (SELECT   ES.NAME FROM  SYS.SERVER_EVENT_SESSIONS ES  WHERE ES.NAME = 'WrenchHealthSession')"+
                                 "\r\n                    begin "+
                                 "\r\n                    CREATE EVENT SESSION [WrenchHealthSession] ON SERVER "+
@@ -717,7 +717,7 @@ namespace BelvaVia
                                 "\r\n                    ";
                             break;
                          case 4002:
-                            GetSQL = "if exists (SELECT  1  FROM  SYS.SERVER_EVENT_SESSIONS ES  WHERE ES.NAME = 'WrenchHealthSession')"+
+                            sSQL = "if exists (SELECT  1  FROM  SYS.SERVER_EVENT_SESSIONS ES  WHERE ES.NAME = 'WrenchHealthSession')"+
                                     "\r\n                    DROP EVENT SESSION [WrenchHealthSession] ON SERVER "+
                                     "\r\n                    DBCC TRACEOFF(1222,-1)";
                             break;
@@ -727,7 +727,7 @@ namespace BelvaVia
             finally
             {
             }
-                return GetSQL;
+                return sSQL;
         }
     }
 }

@@ -4,7 +4,7 @@ namespace BelvaVia
     {
         public static string GetSQL(int iIndex)
         {
-            string sbSQL = string.Empty;
+            string sSQL = string.Empty;
             try
             {
                 switch (iIndex)
@@ -12,16 +12,16 @@ namespace BelvaVia
                     #region Select Queries
 
                     case 1:
-                        sbSQL = @"SELECT RISK_CATEGORY_ID,RISK_CATEGORY_PARENT_ID,RISK_CATEGORY_CODE,RISK_CATEGORY_DESCRIPTION,SL_NO,LEVEL_NUMBER,RISK_CATEGORY_STRING, 
+                        sSQL = @"SELECT RISK_CATEGORY_ID,RISK_CATEGORY_PARENT_ID,RISK_CATEGORY_CODE,RISK_CATEGORY_DESCRIPTION,SL_NO,LEVEL_NUMBER,RISK_CATEGORY_STRING, 
                                 CREATED_BY,CREATED_ON,LAST_EDITED_BY,LAST_EDITED_ON FROM RISK_CATEGORY_MASTER WHERE RISK_CATEGORY_ID = {0}";
                         break;
 
                     case 2:
-                        sbSQL = @"SELECT RISK_ID,RISK_STATUS FROM RISK_REGISTER_DTL  WHERE RISK_REGISTER_ID  = {0}";
+                        sSQL = @"SELECT RISK_ID,RISK_STATUS FROM RISK_REGISTER_DTL  WHERE RISK_REGISTER_ID  = {0}";
                         break;
 
                     case 3:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                     RRD.RISK_ID,
                                                     RRD.RISK_NUMBER,
                                                     RRD.RISK_NAME,
@@ -61,7 +61,7 @@ namespace BelvaVia
                         break;
 
                     case 4:
-                        sbSQL = @"SELECT RR.RISK_REGISTER_ID,RR.RISK_REGISTER_REF_NO,RR.RISK_REGISTER_STATUS,RR.ORDER_ID,RR.RISK_REGISTER_REMARKS,
+                        sSQL = @"SELECT RR.RISK_REGISTER_ID,RR.RISK_REGISTER_REF_NO,RR.RISK_REGISTER_STATUS,RR.ORDER_ID,RR.RISK_REGISTER_REMARKS,
                                             RR.CREATED_BY,RR.CREATED_ON,RR.COMPLETED_BY,RR.COMPLETED_ON,RR.LAST_EDITED_BY,RR.LAST_EDITED_ON,OM.ORDER_NO,OM.ORDER_DESCRIPTION,OM.ORDER_SHORT_DESCRIPTION,
                                             OM.START_DATE,OM.END_DATE,TOTAL_COUNT_INFO.TOTAL_RISK,OPEN_RISK_COUNT_INFO.OPEN_RISK,CLOSED_RISK_COUNT_INFO.CLOSED_RISK  
                                             FROM RISK_REGISTER RR
@@ -85,7 +85,7 @@ namespace BelvaVia
                         break;
 
                     case 5:
-                        sbSQL = @"SELECT COUNT(1) CNT FROM RISK_REGISTER RR 
+                        sSQL = @"SELECT COUNT(1) CNT FROM RISK_REGISTER RR 
                                                     INNER JOIN ORDER_MASTER OM ON RR.ORDER_ID = OM.ORDER_ID 
                                                     INNER JOIN ORDER_RESOURCES ORS ON ORS.ORDER_ID = OM.ORDER_ID 
                                                     INNER JOIN USER_MSTR UM ON UM.LOGIN_NAME = ORS.LOGIN_NAME 
@@ -94,39 +94,39 @@ namespace BelvaVia
 
 
                     case 6:
-                        sbSQL = @" SELECT RISK_CAUSE_ID FROM RISK_CAUSE_MASTER WHERE RISK_CAUSE_ID IN({0})";
+                        sSQL = @" SELECT RISK_CAUSE_ID FROM RISK_CAUSE_MASTER WHERE RISK_CAUSE_ID IN({0})";
                         break;
 
 
                     case 7:
-                        sbSQL = @"SELECT RISK_ID,RISK_CAUSE_ID,CAUSE_ANALYSIS_COMMENTS FROM RISK_CAUSE_ANALYSIS WHERE RISK_ID = {0}";
+                        sSQL = @"SELECT RISK_ID,RISK_CAUSE_ID,CAUSE_ANALYSIS_COMMENTS FROM RISK_CAUSE_ANALYSIS WHERE RISK_ID = {0}";
                         break;
 
 
 
                     case 8:
-                        sbSQL = @"SELECT RISK_CONSEQUENCE_ID FROM RISK_CONSEQUENCE_MASTER WHERE IS_LEAF_LEVEL = 1 AND RISK_CONSEQUENCE_ID IN({0})";
+                        sSQL = @"SELECT RISK_CONSEQUENCE_ID FROM RISK_CONSEQUENCE_MASTER WHERE IS_LEAF_LEVEL = 1 AND RISK_CONSEQUENCE_ID IN({0})";
                         break;
 
                     case 9:
-                        sbSQL = @"SELECT RISK_ID,RISK_CONSEQUENCE_ID,CONSEQUENCE_ANALYSIS_COMMENTS FROM RISK_CONSEQUENCE_ANALYSIS WHERE RISK_ID = {0}";
+                        sSQL = @"SELECT RISK_ID,RISK_CONSEQUENCE_ID,CONSEQUENCE_ANALYSIS_COMMENTS FROM RISK_CONSEQUENCE_ANALYSIS WHERE RISK_ID = {0}";
                         break;
 
 
                     case 10:
-                        sbSQL = @"SELECT RISK_CATEGORY_ID FROM RISK_CATEGORY_MASTER WHERE RISK_CATEGORY_ID = {0}   AND 
+                        sSQL = @"SELECT RISK_CATEGORY_ID FROM RISK_CATEGORY_MASTER WHERE RISK_CATEGORY_ID = {0}   AND 
                                                 NOT EXISTS(SELECT 1 FROM RISK_CATEGORY_MASTER WHERE RISK_CATEGORY_PARENT_ID = {0})";
                         break;
 
 
 
                     case 11:
-                        sbSQL = "SELECT RISK_ACTION_ID FROM RISK_ACTION WHERE RISK_ACTION_STATUS = " + (int)ERiskActions.EActionStatus.Open +
+                        sSQL = "SELECT RISK_ACTION_ID FROM RISK_ACTION WHERE RISK_ACTION_STATUS = " + (int)ERiskActions.EActionStatus.Open +
                                                     "  AND RISK_ID = {0}";
                         break;
 
                     case 12:
-                        sbSQL = @"SELECT RISK_ACTION_ID,
+                        sSQL = @"SELECT RISK_ACTION_ID,
                                                 RISK_ID,
                                                 RISK_ACTION_NAME,
                                                 RISK_ACTION_DESC,
@@ -145,7 +145,7 @@ namespace BelvaVia
                         break;
 
                     case 13:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                     RRD.RISK_ID,RRD.RISK_REGISTER_ID,RRD.RISK_NUMBER,
                                                     RRD.RISK_NAME,RRD.RISK_DESC,RRD.SL_NO,RRD.RISK_CATEGORY_ID,
                                                     RRD.RISK_SOURCE_ID,RRD.RISK_OWNER,RRD.RISK_STATUS,RRD.RISK_DUE_DATE,
@@ -171,7 +171,7 @@ namespace BelvaVia
 
 
                     case 14:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                 RCAD.RISK_CAUSE_ANALYSIS_ID,
                                                 RCAD.RISK_ID,
                                                 RCAD.RISK_CAUSE_ID,
@@ -184,7 +184,7 @@ namespace BelvaVia
 
 
                     case 15:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                 RCAD.RISK_CONSEQUENCE_ANALYSIS_ID,
                                                 RCAD.RISK_ID,
                                                 RCAD.RISK_CONSEQUENCE_ID,
@@ -203,7 +203,7 @@ namespace BelvaVia
 
 
                     case 16:
-                        sbSQL = @"SELECT RO.RISK_ID,RO.OBJECT_TYPE,RO.OBJECT_ID,WD.TASK_NAME OBJECT_NAME FROM RISK_OBJECTS RO
+                        sSQL = @"SELECT RO.RISK_ID,RO.OBJECT_TYPE,RO.OBJECT_ID,WD.TASK_NAME OBJECT_NAME FROM RISK_OBJECTS RO
                                                 INNER JOIN WBS_DETAILS WD ON RO.OBJECT_ID = WD.TASK_ID 
                                                 WHERE RO.RISK_ID in ({0}) AND RO.OBJECT_TYPE = " + (int)ERiskObjects.EObjectType.WBSItem + @"  
                                                 UNION
@@ -217,7 +217,7 @@ namespace BelvaVia
 
 
                     case 17:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                 RAD.RISK_ID,
                                                 RAD.RISK_ACTION_NAME,
                                                 RAD.RISK_ACTION_DESC,
@@ -245,7 +245,7 @@ namespace BelvaVia
                         break;
 
                     case 18:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                             RA.RISK_ACTION_ID,
                                             RA.ACTIONEE,
                                             RA.RISK_ACTIONEE_STATUS,
@@ -260,7 +260,7 @@ namespace BelvaVia
 
 
                     case 19:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                 RAN.RISK_ACTION_ID,
                                                 RAN.NOTIFY_USER_ID,
                                                 RAN.NOTIFICATION_TYPE,
@@ -272,7 +272,7 @@ namespace BelvaVia
                         break;
 
                     case 20:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                     RRD.RISK_ID,RRD.RISK_REGISTER_ID,RRD.RISK_NUMBER,
                                                     RRD.RISK_NAME,RRD.RISK_DESC,RRD.SL_NO,RRD.RISK_CATEGORY_ID,
                                                     RRD.RISK_SOURCE_ID,RRD.RISK_OWNER,RRD.RISK_STATUS,RRD.RISK_DUE_DATE,
@@ -299,7 +299,7 @@ namespace BelvaVia
 
 
                     case 21:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                     RRD.RISK_ID,RRD.RISK_REGISTER_ID,RRD.RISK_NUMBER,
                                                     RRD.RISK_NAME,RRD.RISK_DESC,RRD.SL_NO,RRD.RISK_CATEGORY_ID,
                                                     RRD.RISK_SOURCE_ID,RRD.RISK_OWNER,RRD.RISK_STATUS,RRD.RISK_DUE_DATE,
@@ -323,7 +323,7 @@ namespace BelvaVia
                         break;
 
                     case 22:
-                        sbSQL = @"SELECT ORS.LOGIN_NAME FROM RISK_REGISTER_DTL RRD
+                        sSQL = @"SELECT ORS.LOGIN_NAME FROM RISK_REGISTER_DTL RRD
                                                 INNER JOIN RISK_REGISTER RR  ON RR.RISK_REGISTER_ID =  RRD.RISK_REGISTER_ID 
                                                 INNER JOIN ORDER_MASTER OM ON RR.ORDER_ID = OM.ORDER_ID 
                                                 INNER JOIN ORDER_RESOURCES ORS ON ORS.ORDER_ID = OM.ORDER_ID 
@@ -332,20 +332,20 @@ namespace BelvaVia
                         break;
 
                     case 23:
-                        sbSQL = @"SELECT RR.RISK_REGISTER_ID,RR.RISK_REGISTER_REF_NO,RR.RISK_REGISTER_STATUS,RR.ORDER_ID,RR.RISK_REGISTER_REMARKS,RR.CREATED_BY,
+                        sSQL = @"SELECT RR.RISK_REGISTER_ID,RR.RISK_REGISTER_REF_NO,RR.RISK_REGISTER_STATUS,RR.ORDER_ID,RR.RISK_REGISTER_REMARKS,RR.CREATED_BY,
                                                 RR.CREATED_ON,RR.COMPLETED_BY,RR.COMPLETED_ON,RR.LAST_EDITED_BY,RR.LAST_EDITED_ON,OM.START_DATE,OM.END_DATE FROM RISK_REGISTER RR
                                                 INNER JOIN ORDER_MASTER OM ON RR.ORDER_ID = OM.ORDER_ID
                                                 WHERE RR.RISK_REGISTER_ID = {0}";
                         break;
 
                     case 24:
-                        sbSQL = @"SELECT RISK_ID FROM RISK_OBJECTS WHERE OBJECT_ID IN({0}) AND OBJECT_TYPE = {1} AND RISK_ID = {2}";
+                        sSQL = @"SELECT RISK_ID FROM RISK_OBJECTS WHERE OBJECT_ID IN({0}) AND OBJECT_TYPE = {1} AND RISK_ID = {2}";
                         break;
 
 
                     case 25:
 
-                        sbSQL = @"SELECT  RRD.RISK_ID,
+                        sSQL = @"SELECT  RRD.RISK_ID,
                                                     RRD.RISK_NUMBER,RRD.RISK_NAME,
                                                     RRD.RISK_DESC, RRD.SL_NO,
                                                     RRD.RISK_CATEGORY_ID,
@@ -401,7 +401,7 @@ namespace BelvaVia
 
                     case 26:
 
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                 RAD.RISK_ID,
                                                 RAD.RISK_ACTION_NAME,
                                                 RAD.RISK_ACTION_DESC,
@@ -430,7 +430,7 @@ namespace BelvaVia
 
 
                     case 27:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                             RA.RISK_ACTION_ID,
                                             RA.ACTIONEE,
                                             RA.RISK_ACTIONEE_STATUS,
@@ -446,7 +446,7 @@ namespace BelvaVia
 
 
                     case 28:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                 RAN.RISK_ACTION_ID,
                                                 RAN.NOTIFY_USER_ID,
                                                 RAN.NOTIFICATION_TYPE,
@@ -459,16 +459,16 @@ namespace BelvaVia
                         break;
 
                     case 29:
-                        sbSQL = @"SELECT ACTIONEE FROM RISK_ACTIONEE WHERE ACTIONEE IN ({0}) AND RISK_ACTION_ID = {1}";
+                        sSQL = @"SELECT ACTIONEE FROM RISK_ACTIONEE WHERE ACTIONEE IN ({0}) AND RISK_ACTION_ID = {1}";
                         break;
 
                     case 30:
-                        sbSQL = @"SELECT RISK_ACTION_ID,NOTIFY_USER_ID,NOTIFICATION_TYPE FROM RISK_ACTION_NOTIFICATION WHERE RISK_ACTION_ID = {0}";
+                        sSQL = @"SELECT RISK_ACTION_ID,NOTIFY_USER_ID,NOTIFICATION_TYPE FROM RISK_ACTION_NOTIFICATION WHERE RISK_ACTION_ID = {0}";
                         break;
 
 
                     case 31:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                 RAD.RISK_ID,
                                                 RAD.RISK_ACTION_ID,
                                                 RAD.RISK_ACTION_NAME,
@@ -497,15 +497,15 @@ namespace BelvaVia
                         break;
 
                     case 32:
-                        sbSQL = @"SELECT RISK_ID FROM RISK_REGISTER_DTL WHERE RISK_CATEGORY_ID = {0}";
+                        sSQL = @"SELECT RISK_ID FROM RISK_REGISTER_DTL WHERE RISK_CATEGORY_ID = {0}";
                         break;
 
                     case 33:
-                        sbSQL = @"SELECT RISK_ID FROM RISK_CONSEQUENCE_ANALYSIS  WHERE RISK_CONSEQUENCE_ID = {0}";
+                        sSQL = @"SELECT RISK_ID FROM RISK_CONSEQUENCE_ANALYSIS  WHERE RISK_CONSEQUENCE_ID = {0}";
                         break;
 
                     case 34:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                 RCAD.RISK_CAUSE_ANALYSIS_ID,
                                                 RCAD.RISK_ID,
                                                 RCAD.RISK_CAUSE_ID,
@@ -517,7 +517,7 @@ namespace BelvaVia
                         break;
 
                     case 35:
-                        sbSQL = @"SELECT 
+                        sSQL = @"SELECT 
                                                 RCAD.RISK_CONSEQUENCE_ANALYSIS_ID,
                                                 RCAD.RISK_ID,
                                                 RCAD.RISK_CONSEQUENCE_ID,
@@ -534,19 +534,19 @@ namespace BelvaVia
 
 
                     case 36:
-                        sbSQL = @"SELECT RISK_REGISTER_ID,RISK_NUMBER,RISK_NAME,RISK_DESC,RISK_OWNER,RISK_ID FROM RISK_REGISTER_DTL RRD 
+                        sSQL = @"SELECT RISK_REGISTER_ID,RISK_NUMBER,RISK_NAME,RISK_DESC,RISK_OWNER,RISK_ID FROM RISK_REGISTER_DTL RRD 
                                                     WHERE RRD.RISK_ID = {0}";
                         break;
 
                     case 37:
-                        sbSQL = @"SELECT RISK_REGISTER_ID,RISK_NUMBER,RISK_NAME,RISK_DESC,RISK_OWNER,RRD.RISK_ID,RA.RISK_ACTION_NAME,
+                        sSQL = @"SELECT RISK_REGISTER_ID,RISK_NUMBER,RISK_NAME,RISK_DESC,RISK_OWNER,RRD.RISK_ID,RA.RISK_ACTION_NAME,
                                                 RA.RISK_ACTION_DESC,RA.RISK_ACTION_RESPONSE FROM RISK_REGISTER_DTL RRD
                                                 INNER JOIN  RISK_ACTION RA ON RRD.RISK_ID = RA.RISK_ID
                                                 WHERE RA.RISK_ACTION_ID = {0}";
                         break;
 
                     case 38:
-                        sbSQL = @"SELECT RISK_REGISTER_ID,RISK_NUMBER,RISK_NAME,RISK_DESC,RISK_OWNER,RCA.CAUSE_ANALYSIS_COMMENTS,RCM.RISK_CAUSE_CODE,
+                        sSQL = @"SELECT RISK_REGISTER_ID,RISK_NUMBER,RISK_NAME,RISK_DESC,RISK_OWNER,RCA.CAUSE_ANALYSIS_COMMENTS,RCM.RISK_CAUSE_CODE,
                                                     RCM.RISK_CAUSE_DESC FROM RISK_REGISTER_DTL RRD
                                                     INNER JOIN  RISK_CAUSE_ANALYSIS RCA ON RRD.RISK_ID = RCA.RISK_ID
                                                     INNER JOIN  RISK_CAUSE_MASTER RCM ON RCA.RISK_CAUSE_ID = RCM.RISK_CAUSE_ID
@@ -555,7 +555,7 @@ namespace BelvaVia
 
 
                     case 39:
-                        sbSQL = @"SELECT RISK_REGISTER_ID,RISK_NUMBER,RISK_NAME,RISK_DESC,RISK_OWNER,RCA.CONSEQUENCE_ANALYSIS_COMMENTS,
+                        sSQL = @"SELECT RISK_REGISTER_ID,RISK_NUMBER,RISK_NAME,RISK_DESC,RISK_OWNER,RCA.CONSEQUENCE_ANALYSIS_COMMENTS,
                                                     RCM.RISK_CONSEQUENCE_CODE,RCM.RISK_CONSEQUENCE_DESC FROM RISK_REGISTER_DTL RRD
                                                     INNER JOIN  RISK_CONSEQUENCE_ANALYSIS RCA ON RRD.RISK_ID = RCA.RISK_ID
                                                     INNER JOIN  RISK_CONSEQUENCE_MASTER RCM ON RCA.RISK_CONSEQUENCE_ID = RCM.RISK_CONSEQUENCE_ID
@@ -564,29 +564,29 @@ namespace BelvaVia
 
 
                     case 40:
-                        sbSQL = @"SELECT ROLD.OPERATION_LOG_ID,ROLD.PROPERTY_ID,OP.FIELD_NAME,OP.DISPLAY_FIELD_NAME,ROLD.OLD_VALUE,ROLD.NEW_VALUE,ROLD.ACTION_ID,CASE ROLD.ACTION_ID WHEN 0 THEN 'Add' WHEN 1 THEN 'Update' WHEN 2 THEN 'Remove' END ACTION_NAME FROM RISK_OPERATION_LOG_DTL ROLD 
+                        sSQL = @"SELECT ROLD.OPERATION_LOG_ID,ROLD.PROPERTY_ID,OP.FIELD_NAME,OP.DISPLAY_FIELD_NAME,ROLD.OLD_VALUE,ROLD.NEW_VALUE,ROLD.ACTION_ID,CASE ROLD.ACTION_ID WHEN 0 THEN 'Add' WHEN 1 THEN 'Update' WHEN 2 THEN 'Remove' END ACTION_NAME FROM RISK_OPERATION_LOG_DTL ROLD 
                                             INNER JOIN OBJECT_PROPERTIES OP ON OP.PROPERTY_ID = ROLD.PROPERTY_ID
                                             WHERE ROLD.OPERATION_LOG_ID IN ( {0} )";
                         break;
                   
                     case 41:
-                        sbSQL = @" SELECT RISK_CAUSE_ID,RISK_CAUSE_CODE FROM RISK_CAUSE_MASTER WHERE RISK_CAUSE_ID IN({0})";
+                        sSQL = @" SELECT RISK_CAUSE_ID,RISK_CAUSE_CODE FROM RISK_CAUSE_MASTER WHERE RISK_CAUSE_ID IN({0})";
                         break;
 
                     case 42:
-                        sbSQL = @" SELECT RISK_CONSEQUENCE_ID,RISK_CONSEQUENCE_CODE FROM RISK_CONSEQUENCE_MASTER WHERE RISK_CONSEQUENCE_ID IN({0})";
+                        sSQL = @" SELECT RISK_CONSEQUENCE_ID,RISK_CONSEQUENCE_CODE FROM RISK_CONSEQUENCE_MASTER WHERE RISK_CONSEQUENCE_ID IN({0})";
                         break;
 
                     case 43:
-                        sbSQL = @"SELECT STUFF( (SELECT ','+ BUDGET_LINEITEM_NO FROM COST_BUDGET_LINEITEM WHERE BUDGET_LINEITEM_ID IN ({0}) FOR XML PATH('')),1,1,'') AS NAMES "; 
+                        sSQL = @"SELECT STUFF( (SELECT ','+ BUDGET_LINEITEM_NO FROM COST_BUDGET_LINEITEM WHERE BUDGET_LINEITEM_ID IN ({0}) FOR XML PATH('')),1,1,'') AS NAMES "; 
                         break;
 
                     case 44:
-                        sbSQL = @"SELECT STUFF( (SELECT ','+ TASK_NAME FROM WBS_DETAILS WHERE TASK_ID IN ({0}) FOR XML PATH('')),1,1,'') AS NAMES "; 
+                        sSQL = @"SELECT STUFF( (SELECT ','+ TASK_NAME FROM WBS_DETAILS WHERE TASK_ID IN ({0}) FOR XML PATH('')),1,1,'') AS NAMES "; 
                         break;
 
                     case 45:
-                        sbSQL = @"
+                        sSQL = @"
                              SELECT     ROW_NUMBER()OVER(ORDER BY RRD.RISK_REGISTER_RESPONSE_ID DESC) AS  SL_NO,RRD.RISK_REGISTER_RESPONSE_ID,RRD.RISK_ID,RRD.RISK_RESPONSE,RRD.CREATED_BY,RRD.CREATED_ON ,RRD.LAST_EDITED_BY,RRD.LAST_EDITED_ON 
                                         ,UM.USER_NAME CREATED_BY_USER_NAME,UM1.USER_NAME LAST_EDITED_BY_USER_NAME
                             FROM        RISK_REGISTER_RESPONSE_DTL RRD
@@ -601,35 +601,35 @@ namespace BelvaVia
                     #region Update Queries
 
                     case 1001:
-                        sbSQL = @"UPDATE RISK_REGISTER SET {0} WHERE RISK_REGISTER_ID = {1}";
+                        sSQL = @"UPDATE RISK_REGISTER SET {0} WHERE RISK_REGISTER_ID = {1}";
                         break;
 
                     case 1002:
-                        sbSQL = @"UPDATE RISK_CAUSE_ANALYSIS SET {0} WHERE RISK_CAUSE_ANALYSIS_ID = {1}";
+                        sSQL = @"UPDATE RISK_CAUSE_ANALYSIS SET {0} WHERE RISK_CAUSE_ANALYSIS_ID = {1}";
                         break;
 
                     case 1003:
-                        sbSQL = @"UPDATE RISK_CONSEQUENCE_ANALYSIS SET {0} WHERE RISK_CONSEQUENCE_ANALYSIS_ID = {1}";
+                        sSQL = @"UPDATE RISK_CONSEQUENCE_ANALYSIS SET {0} WHERE RISK_CONSEQUENCE_ANALYSIS_ID = {1}";
                         break;
 
                     case 1004:
-                        sbSQL = @"UPDATE RISK_REGISTER_DTL SET {0} WHERE RISK_ID = {1}";
+                        sSQL = @"UPDATE RISK_REGISTER_DTL SET {0} WHERE RISK_ID = {1}";
                         break;
 
                     case 1005:
-                        sbSQL = @"UPDATE RISK_ACTION SET {0} WHERE RISK_ACTION_ID = {1}";
+                        sSQL = @"UPDATE RISK_ACTION SET {0} WHERE RISK_ACTION_ID = {1}";
                         break;
 
                     case 1006:
-                        sbSQL = @"UPDATE RISK_ACTIONEE SET {0} WHERE RISK_ACTION_ID = {1}";
+                        sSQL = @"UPDATE RISK_ACTIONEE SET {0} WHERE RISK_ACTION_ID = {1}";
                         break;
 
                     case 1007:
-                        sbSQL = @"UPDATE RISK_ACTIONEE SET {0} WHERE RISK_ACTION_ID = {1} AND ACTIONEE = {2}";
+                        sSQL = @"UPDATE RISK_ACTIONEE SET {0} WHERE RISK_ACTION_ID = {1} AND ACTIONEE = {2}";
                         break;
 
                     case 1008:
-                        sbSQL = @"UPDATE RD SET RISK_ACTION_STATUS=" + (int)ERiskActions.EActionStatus.Closed + @"
+                        sSQL = @"UPDATE RD SET RISK_ACTION_STATUS=" + (int)ERiskActions.EActionStatus.Closed + @"
                                 ,CLOSED_BY = {1},CLOSED_ON = getDate() FROM RISK_ACTION RD
                                 OUTER APPLY
                                 (
@@ -642,7 +642,7 @@ namespace BelvaVia
                                 AND  RA.EXIST IS NOT NULL";
                                     break;     
                     case 1009:
-                        sbSQL = @"UPDATE RD SET RISK_ACTION_STATUS=" + (int)ERiskActions.EActionStatus.Closed + @"
+                        sSQL = @"UPDATE RD SET RISK_ACTION_STATUS=" + (int)ERiskActions.EActionStatus.Closed + @"
                                     ,CLOSED_BY = {1},CLOSED_ON = getDate(),RISK_ACTION_RESPONSE = {2} FROM RISK_ACTION RD
                                     OUTER APPLY
                                     (
@@ -659,7 +659,7 @@ namespace BelvaVia
                         break;
 
                     case 1010:
-                        sbSQL = @";WITH CTE 
+                        sSQL = @";WITH CTE 
                                                     AS
                                                     (
 	                                                    SELECT RS.RISK_ID PREV_RISK_ID,RS.SL_NO PREV_SL_NO, RRD.RISK_ID,RRD.SL_NO
@@ -688,7 +688,7 @@ namespace BelvaVia
                         break;
 
                     case 1011:
-                        sbSQL = @"WITH CTE
+                        sSQL = @"WITH CTE
                                                 AS
                                                 (SELECT RRD.RISK_ID, SL_NO
                                                 FROM RISK_REGISTER_DTL  RRD 
@@ -700,7 +700,7 @@ namespace BelvaVia
                         break;
 
                     case 1012:
-                        sbSQL = @"WITH CTE
+                        sSQL = @"WITH CTE
                                                     AS
                                                     (SELECT RRD.RISK_ID, SL_NO
                                                     FROM RISK_REGISTER_DTL  RRD 
@@ -712,7 +712,7 @@ namespace BelvaVia
                         break;
 
                     case 1013:
-                        sbSQL = @"DECLARE @FROM_INDEX INT ={1}
+                        sSQL = @"DECLARE @FROM_INDEX INT ={1}
                                                 DECLARE @TO_INDEX INT ={2}
 
                                                 UPDATE   RRD SET SL_NO =
@@ -741,11 +741,11 @@ namespace BelvaVia
 
 
                     case 1014:
-                        sbSQL = @"UPDATE RISK_REGISTER_DTL SET SL_NO = (SL_NO - 1) WHERE RISK_REGISTER_ID = {0} AND SL_NO >= {1}";
+                        sSQL = @"UPDATE RISK_REGISTER_DTL SET SL_NO = (SL_NO - 1) WHERE RISK_REGISTER_ID = {0} AND SL_NO >= {1}";
                         break;
 
                     case 1015:
-                        sbSQL = @"UPDATE RISK_REGISTER_RESPONSE_DTL SET {0} WHERE RISK_REGISTER_RESPONSE_ID = {1}";
+                        sSQL = @"UPDATE RISK_REGISTER_RESPONSE_DTL SET {0} WHERE RISK_REGISTER_RESPONSE_ID = {1}";
                         break;
 
                     #endregion
@@ -753,79 +753,79 @@ namespace BelvaVia
                     #region Delete Queries
 
                     case 2001:
-                        sbSQL = @"DELETE FROM RISK_REGISTER WHERE RISK_REGISTER_ID = {0}";
+                        sSQL = @"DELETE FROM RISK_REGISTER WHERE RISK_REGISTER_ID = {0}";
                         break;
 
                     case 2002:
-                        sbSQL = @"DELETE FROM RISK_CAUSE_ANALYSIS WHERE RISK_CAUSE_ANALYSIS_ID  = {0}";
+                        sSQL = @"DELETE FROM RISK_CAUSE_ANALYSIS WHERE RISK_CAUSE_ANALYSIS_ID  = {0}";
                         break;
 
                     case 2003:
-                        sbSQL = @"DELETE FROM RISK_CONSEQUENCE_ANALYSIS WHERE RISK_CONSEQUENCE_ANALYSIS_ID  = {0}";
+                        sSQL = @"DELETE FROM RISK_CONSEQUENCE_ANALYSIS WHERE RISK_CONSEQUENCE_ANALYSIS_ID  = {0}";
                         break;
 
                     case 2004:
-                        sbSQL = @"DELETE FROM RISK_OBJECTS WHERE RISK_ID  = {0} AND OBJECT_TYPE = {1} AND OBJECT_ID  = {2}";
+                        sSQL = @"DELETE FROM RISK_OBJECTS WHERE RISK_ID  = {0} AND OBJECT_TYPE = {1} AND OBJECT_ID  = {2}";
                         break;
 
                     case 2005:
-                        sbSQL = @"DELETE FROM RISK_REGISTER_DTL WHERE RISK_ID = {0}";
+                        sSQL = @"DELETE FROM RISK_REGISTER_DTL WHERE RISK_ID = {0}";
                         break;
 
                     case 2006:
-                        sbSQL = @"DELETE FROM RISK_CAUSE_ANALYSIS WHERE RISK_ID = {0}";
+                        sSQL = @"DELETE FROM RISK_CAUSE_ANALYSIS WHERE RISK_ID = {0}";
                         break;
 
                     case 2007:
-                        sbSQL = @"DELETE FROM RISK_CONSEQUENCE_ANALYSIS WHERE RISK_ID ={0}";
+                        sSQL = @"DELETE FROM RISK_CONSEQUENCE_ANALYSIS WHERE RISK_ID ={0}";
                         break;
 
                     case 2008:
-                        sbSQL = @"DELETE FROM RISK_OBJECTS WHERE RISK_ID = {0}";
+                        sSQL = @"DELETE FROM RISK_OBJECTS WHERE RISK_ID = {0}";
                         break;
 
                     case 2009:
-                        sbSQL = @"DELETE RA  FROM RISK_ACTIONEE RA 
+                        sSQL = @"DELETE RA  FROM RISK_ACTIONEE RA 
                                             INNER JOIN RISK_ACTION RAD ON RAD.RISK_ACTION_ID = RA.RISK_ACTION_ID 
                                             WHERE RAD.RISK_ID = {0} ";
                         break;
 
                     case 2010:
-                        sbSQL = @"DELETE RAN  FROM RISK_ACTION_NOTIFICATION  RAN 
+                        sSQL = @"DELETE RAN  FROM RISK_ACTION_NOTIFICATION  RAN 
                                             INNER JOIN RISK_ACTION RAD ON RAD.RISK_ACTION_ID = RAN.RISK_ACTION_ID 
                                             WHERE RAD.RISK_ID = {0}";
                         break;
 
                     case 2011:
-                        sbSQL = @"DELETE FROM RISK_ACTION WHERE RISK_ID = {0}";
+                        sSQL = @"DELETE FROM RISK_ACTION WHERE RISK_ID = {0}";
                         break;
 
                     case 2012:
-                        sbSQL = @"DELETE FROM RISK_ACTIONEE WHERE RISK_ACTION_ID = {0} AND ACTIONEE = {1}";
+                        sSQL = @"DELETE FROM RISK_ACTIONEE WHERE RISK_ACTION_ID = {0} AND ACTIONEE = {1}";
                         break;
 
                     case 2013:
-                        sbSQL = @"DELETE FROM RISK_ACTION_NOTIFICATION WHERE RISK_ACTION_ID = {0} AND NOTIFY_USER_ID  = {1} AND NOTIFICATION_TYPE = {2}";
+                        sSQL = @"DELETE FROM RISK_ACTION_NOTIFICATION WHERE RISK_ACTION_ID = {0} AND NOTIFY_USER_ID  = {1} AND NOTIFICATION_TYPE = {2}";
                         break;
 
                     case 2014:
-                        sbSQL = @"DELETE FROM RISK_ACTION WHERE RISK_ACTION_ID = {0}";
+                        sSQL = @"DELETE FROM RISK_ACTION WHERE RISK_ACTION_ID = {0}";
                         break;
 
                     case 2015:
-                        sbSQL = @"DELETE FROM RISK_ACTIONEE WHERE RISK_ACTION_ID = {0}";
+                        sSQL = @"DELETE FROM RISK_ACTIONEE WHERE RISK_ACTION_ID = {0}";
                         break;
 
                     case 2016:
-                        sbSQL = @"DELETE FROM RISK_ACTION_NOTIFICATION WHERE RISK_ACTION_ID = {0}";
+                        sSQL = @"DELETE FROM RISK_ACTION_NOTIFICATION WHERE RISK_ACTION_ID = {0}";
                         break;
 
                     case 2017:
-                        sbSQL = @"DELETE FROM RISK_REGISTER_RESPONSE_DTL WHERE RISK_REGISTER_RESPONSE_ID  = {0} ";
+                        sSQL = @"DELETE FROM RISK_REGISTER_RESPONSE_DTL WHERE RISK_REGISTER_RESPONSE_ID  = {0} ";
                         break;
 
                     case 2018:
-                        sbSQL = @"DELETE FROM RISK_REGISTER_RESPONSE_DTL WHERE RISK_ID = {0}";
+                        sSQL = @"DELETE FROM RISK_REGISTER_RESPONSE_DTL WHERE RISK_ID = {0}";
                         break;
 
                     #endregion
@@ -833,7 +833,7 @@ namespace BelvaVia
                     #region Insert Queries
 
                     case 3001:
-                        sbSQL = @"INSERT INTO RISK_REGISTER_DTL_DEL 
+                        sSQL = @"INSERT INTO RISK_REGISTER_DTL_DEL 
                                                 (RISK_ID,RISK_REGISTER_ID,RISK_NUMBER,RISK_NAME,RISK_DESC,SL_NO,RISK_CATEGORY_ID,RISK_SOURCE_ID,
                                                 RISK_OWNER,RISK_STATUS,RISK_DUE_DATE,RISK_REMARKS,RISK_APPROACH,WORST_CONSEQUENCE_VALUE,NET_CONSEQUENCE_VALUE,
                                                 FUTURE_CONSEQUENCE_VALUE,WORST_PROBABILITY_VALUE,NET_PROBABILITY_VALUE,FUTURE_PROBABILITY_VALUE,WORST_SCORE_VALUE,
@@ -850,7 +850,7 @@ namespace BelvaVia
             finally
             {
             }
-            return sbSQL;
+            return sSQL;
         }
     }
 }

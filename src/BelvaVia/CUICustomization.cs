@@ -44,21 +44,21 @@ namespace BelvaVia
         #region Public Methods
         public static string GetSQL(int iIndex)
         {
-            string sbSql = string.Empty;
+            string sSQL = string.Empty;
 
             try
             {
                 switch (iIndex)
                 {
                     case CUICustomization.ISQL.GetUIMasterDetailsSQL:
-                        sbSql = @"SELECT UI.UI_ID,UI.UI_DESCRIPTION,UI.UI_ACCESSIBILITY,UI.STATUS,
+                        sSQL = @"SELECT UI.UI_ID,UI.UI_DESCRIPTION,UI.UI_ACCESSIBILITY,UI.STATUS,
 	                                UI.UI_TYPE,UI.OBJECT_TYPE,UI.OBJECT_SUB_TYPE,UI.UI_SOURCE,UI.PARENT_UI_ID,UI.CREATED_BY
                                 FROM UI_MASTER UI
                                 WHERE UI.UI_ID = {0}";
                         break;
 
                     case CUICustomization.ISQL.GetUIMasterAndUserDetailsSQL:
-                        sbSql = @"SELECT UI.UI_ID,UI.{1},UI.UI_ACCESSIBILITY,UI.STATUS,
+                        sSQL = @"SELECT UI.UI_ID,UI.{1},UI.UI_ACCESSIBILITY,UI.STATUS,
 	                                UI.UI_TYPE,UI.OBJECT_TYPE,UI.OBJECT_SUB_TYPE,UI.UI_SOURCE,UI.PARENT_UI_ID,UI.CREATED_ON,UI.CREATED_BY,
 	                                UM.USER_NAME AS CREATED_BY_LOGIN_NAME,UM.USER_NAME AS CREATED_BY_USER_NAME
                                 FROM UI_MASTER UI
@@ -67,7 +67,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.GetUIMasterDetailsByUIIDSQL:
-                        sbSql = @"SELECT 
+                        sSQL = @"SELECT 
 	                                UI_ITEM_ID,CUSTOM_PROPERTY_ID,MANDATORY_ATTRIBUTE 
                                 FROM(
                                 SELECT 
@@ -81,7 +81,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.GetUIItemsBasedOnCategorySQL:
-                        sbSql = @"SELECT UI_ID,UI_ITEM_ID,UI_PARENT_ITEM_ID,
+                        sSQL = @"SELECT UI_ID,UI_ITEM_ID,UI_PARENT_ITEM_ID,
 	                                UI_ITEM_GROUP_ID,UI_ITEM_GROUP_NAME,
 	                                UI_ITEM_TYPE,UI_ITEM_CATEGORY,
 	                                UI_ITEM_NAME,UI_ITEM_DISPLAY_NAME,
@@ -125,7 +125,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.GetCustomizedUIItemsBasedOnCategorySQL:
-                        sbSql = @"SELECT UI_ID,UI_ITEM_ID,UI_PARENT_ITEM_ID,
+                        sSQL = @"SELECT UI_ID,UI_ITEM_ID,UI_PARENT_ITEM_ID,
 	                                UI_ITEM_GROUP_ID,UI_ITEM_GROUP_NAME,
 	                                UI_ITEM_TYPE,UI_ITEM_CATEGORY,
 	                                UI_ITEM_NAME,UI_ITEM_DISPLAY_NAME,
@@ -165,7 +165,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.GetOverRiddenUIDetailsSQL:
-                        sbSql = @"SELECT
+                        sSQL = @"SELECT
 	                                UIOL.UI_OBJECT_LINK_ID,UIOL.PARENT_UI_OBJECT_LINK_ID,UIOL.UI_ID,
 	                                UIOL.OBJECT_ID,UIOL.OBJECT_TYPE,
 	                                UIOL.PRIORITY,UIOL.IS_DEFAULT,
@@ -177,7 +177,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.GetOverRiddenUIBasedONObjects:
-                        sbSql = @"
+                        sSQL = @"
                                  SELECT UI.UI_ID,UI.{1} AS UI_DESCRIPTION,UI.UI_TYPE,UI.UI_ACCESSIBILITY,ISNULL(UI.STATUS,0) AS STATUS,
                                     0 AS PRIORITY,0 AS IS_DEFAULT,NULL AS OBJECT_ID,NULL AS OBJECT_TYPE
                                  FROM UI_MASTER UI
@@ -222,7 +222,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.GetOverRiddenUISByObjects:
-                        sbSql = @"SELECT UI.UI_ID,UI.{1} AS UI_DESCRIPTION,UI.UI_TYPE,UI.UI_ACCESSIBILITY,ISNULL(UIOL.STATUS,0) AS STATUS
+                        sSQL = @"SELECT UI.UI_ID,UI.{1} AS UI_DESCRIPTION,UI.UI_TYPE,UI.UI_ACCESSIBILITY,ISNULL(UIOL.STATUS,0) AS STATUS
                                                 ,UIOL.PRIORITY,UIOL.IS_DEFAULT,UIOL.OBJECT_ID,UIOL.OBJECT_TYPE 
                                  FROM UI_MASTER UI
                                     INNER JOIN UI_ITEM_CATEGORIES UIIT ON UIIT.UI_ID= UI.UI_ID 
@@ -236,7 +236,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.GetOverRiddenUIBasedONObject:
-                        sbSql = @"SELECT UI.UI_ID,UI.{1} AS UI_DESCRIPTION,UI.UI_TYPE,UI.UI_ACCESSIBILITY,ISNULL(UIOL.STATUS,0) AS STATUS
+                        sSQL = @"SELECT UI.UI_ID,UI.{1} AS UI_DESCRIPTION,UI.UI_TYPE,UI.UI_ACCESSIBILITY,ISNULL(UIOL.STATUS,0) AS STATUS
                                             ,UIOL.PRIORITY,UIOL.IS_DEFAULT,UIOL.OBJECT_ID,UIOL.OBJECT_TYPE 
                                  FROM UI_MASTER UI
                                     INNER JOIN UI_ITEM_CATEGORIES UIIT ON UIIT.UI_ID= UI.UI_ID
@@ -248,7 +248,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.UpdateDerivedFromCategorySQL:
-                        sbSql = @"SELECT 1 FROM CUSTOM_OBJ_TYPE_CLASS_LINK COTCLN 
+                        sSQL = @"SELECT 1 FROM CUSTOM_OBJ_TYPE_CLASS_LINK COTCLN 
                                     WHERE COTCLN.OBJ_TYPE_ID = {0} AND COTCLN.OBJ_TYPE = {1} AND EXISTS(
                                         SELECT 1 FROM UI_OBJECT_LINKS UIOL
                                         INNER JOIN CUSTOM_OBJ_TYPE_CLASS_LINK COTCL ON UIOL.OBJECT_ID = COTCL.OBJ_TYPE_ID AND UIOL.OBJECT_TYPE = COTCL.OBJ_TYPE
@@ -262,7 +262,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.FetchUIMandatoryColumnsSQL:
-                        sbSql = @"SELECT CCM.CHAR_ID,CCCM.IS_MANDATORY
+                        sSQL = @"SELECT CCM.CHAR_ID,CCCM.IS_MANDATORY
                                     FROM CUSTOM_OBJ_TYPE_CLASS_LINK COTCL
 	                                    INNER JOIN CUSTOM_CLASS_CHAR_MSTR CCCM ON COTCL.CLASS_ID = CCCM.CLASS_ID
 	                                    INNER JOIN CUSTOM_CHAR_MSTR CCM ON CCCM.CHAR_ID = CCM.CHAR_ID
@@ -270,7 +270,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.FetchUIItemDefaultValuesSQL:
-                        sbSql = @"SELECT
+                        sSQL = @"SELECT
 	                                    UIIDV.DEFAULT_VALUE_ID, UII.UI_ITEM_ID, UIIDV.DEFAULT_PROPERTY_VALUE, UIIDV.DEFAULT_PROPERTY_KEY_VALUE
                                     FROM UI_ITEM_DEFAULT_VALUES UIIDV
 	                                    INNER JOIN UI_ITEMS UII ON UIIDV.UI_ITEM_ID = UII.UI_ITEM_ID
@@ -278,7 +278,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.FetchUICustomizedItemDefaultValuesSQL:
-                        sbSql = @"SELECT
+                        sSQL = @"SELECT
 	                                    UICIDV.DEFAULT_VALUE_ID, UICI.UI_ITEM_ID, UICIDV.DEFAULT_PROPERTY_VALUE, UICIDV.DEFAULT_PROPERTY_KEY_VALUE
                                     FROM UI_CUSTOMIZED_ITEM_DEFAULT_VALUES UICIDV
 	                                    INNER JOIN UI_CUSTOMIZED_ITEMS UICI ON UICIDV.UI_CUSTOMIZED_ITEM_ID = UICI.UI_CUSTOMIZED_ITEM_ID
@@ -286,7 +286,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.FetchUIFilterCriteriaSQL:
-                        sbSql = @"SELECT
+                        sSQL = @"SELECT
 	                                UFC.UI_FILTER_CRITERIA_ID,UFC.UI_CUSTOMIZED_ITEM_ID,
 	                                UFC.CONDITION1,UFC.CONDITION2,UFC.CONDITION3,
 	                                UFC.PROPERTY_ID,UFC.OPERATOR,UFC.PROPERTY_TYPE,
@@ -297,7 +297,7 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.FetchUIFilterCriteraValuesSQL:
-                        sbSql = @"SELECT
+                        sSQL = @"SELECT
 	                                UFCV.UI_FILTER_CRITERIA_ID,UFCV.FILTER_CRITERIA_VALUE_ID,UFCV.PROPERTY_VALUE,UFCV.PROPERTY_KEY_VALUE
                                 FROM UI_FILTER_CRITERIA_VALUES UFCV
 	                                INNER JOIN UI_FILTER_CRITERIA UFC ON UFCV.UI_FILTER_CRITERIA_ID = UFC.UI_FILTER_CRITERIA_ID
@@ -306,73 +306,73 @@ namespace BelvaVia
                         break;
 
                     case CUICustomization.ISQL.UpdateUIMasterSQL:
-                        sbSql = @"UPDATE UI_MASTER SET {0} WHERE UI_ID = {1}";
+                        sSQL = @"UPDATE UI_MASTER SET {0} WHERE UI_ID = {1}";
                         break;
 
                     case CUICustomization.ISQL.UpdateUIItemsSQL:
-                        sbSql = @"UPDATE UI_CUSTOMIZED_ITEMS SET {0} WHERE UI_ID = {1} AND UI_ITEM_ID = {2}";
+                        sSQL = @"UPDATE UI_CUSTOMIZED_ITEMS SET {0} WHERE UI_ID = {1} AND UI_ITEM_ID = {2}";
                         break;
 
                     case CUICustomization.ISQL.UpdateCustomUIItemsSQL:
-                        sbSql = @"UPDATE UI_CUSTOMIZED_ITEMS SET {0} WHERE UI_ID = {1} AND CUSTOM_PROPERTY_ID = {2}";
+                        sSQL = @"UPDATE UI_CUSTOMIZED_ITEMS SET {0} WHERE UI_ID = {1} AND CUSTOM_PROPERTY_ID = {2}";
                         break;
 
                     case CUICustomization.ISQL.UpdateOverRiddenUIMasterSQL:
-                        sbSql = @"UPDATE UI_OBJECT_LINKS SET {0} WHERE UI_ID = {1} AND ISNULL(PARENT_UI_OBJECT_LINK_ID,-1) = {2} AND OBJECT_ID = {3} AND OBJECT_TYPE = {4}";
+                        sSQL = @"UPDATE UI_OBJECT_LINKS SET {0} WHERE UI_ID = {1} AND ISNULL(PARENT_UI_OBJECT_LINK_ID,-1) = {2} AND OBJECT_ID = {3} AND OBJECT_TYPE = {4}";
                         break;
 
                     case CUICustomization.ISQL.DeleteUIMasterSQL:
-                        sbSql = @"DELETE FROM UI_MASTER WHERE UI_ID = {0}";
+                        sSQL = @"DELETE FROM UI_MASTER WHERE UI_ID = {0}";
                         break;
 
                     case CUICustomization.ISQL.DeleteUIItemsSQL:
-                        sbSql = @"DELETE FROM UI_CUSTOMIZED_ITEMS WHERE UI_ID = {0}";
+                        sSQL = @"DELETE FROM UI_CUSTOMIZED_ITEMS WHERE UI_ID = {0}";
                         break;
 
                     case CUICustomization.ISQL.DeleteOverRiddenUIMasterSQL:
-                        sbSql = @"DELETE FROM UI_OBJECT_LINKS WHERE UI_ID = {0}";
+                        sSQL = @"DELETE FROM UI_OBJECT_LINKS WHERE UI_ID = {0}";
                         break;
 
                     case CUICustomization.ISQL.DeleteUIItemsDefaultValuesSQL:
-                        sbSql = @"DELETE FROM UI_CUSTOMIZED_ITEM_DEFAULT_VALUES WHERE UI_ID = {0}";
+                        sSQL = @"DELETE FROM UI_CUSTOMIZED_ITEM_DEFAULT_VALUES WHERE UI_ID = {0}";
                         break;
 
                     case CUICustomization.ISQL.DeleteUIAdvanceFilterCriteriaSQL:
-                        sbSql = @"DELETE FROM UI_FILTER_CRITERIA WHERE UI_ID = {0}";
+                        sSQL = @"DELETE FROM UI_FILTER_CRITERIA WHERE UI_ID = {0}";
                         break;
 
                     case CUICustomization.ISQL.DeleteUIAdvanceFilterCriteriaValuesSQL:
-                        sbSql = @"DELETE UIFCV FROM UI_FILTER_CRITERIA UIFC INNER JOIN UI_FILTER_CRITERIA_VALUES UIFCV ON UIFC.UI_FILTER_CRITERIA_ID = UIFCV.UI_FILTER_CRITERIA_ID WHERE UI_ID = {0}";
+                        sSQL = @"DELETE UIFCV FROM UI_FILTER_CRITERIA UIFC INNER JOIN UI_FILTER_CRITERIA_VALUES UIFCV ON UIFC.UI_FILTER_CRITERIA_ID = UIFCV.UI_FILTER_CRITERIA_ID WHERE UI_ID = {0}";
                         break;
 
                     case CUICustomization.ISQL.DeleteOverRiddenUIMasterByParentLinkIDSQL:
-                        sbSql = @"DELETE FROM UI_OBJECT_LINKS WHERE UI_OBJECT_LINK_ID = {0} OR PARENT_UI_OBJECT_LINK_ID = {0}";
+                        sSQL = @"DELETE FROM UI_OBJECT_LINKS WHERE UI_OBJECT_LINK_ID = {0} OR PARENT_UI_OBJECT_LINK_ID = {0}";
                         break;
 
                     case CUICustomization.ISQL.DeleteOverRiddenUIMasterSQLSQL:
-                        sbSql = @"DELETE FROM UI_OBJECT_LINKS WHERE UI_ID = {0} AND ISNULL(PARENT_UI_OBJECT_LINK_ID,-1) = {1} AND OBJECT_ID = {2} AND OBJECT_TYPE = {3}";
+                        sSQL = @"DELETE FROM UI_OBJECT_LINKS WHERE UI_ID = {0} AND ISNULL(PARENT_UI_OBJECT_LINK_ID,-1) = {1} AND OBJECT_ID = {2} AND OBJECT_TYPE = {3}";
                         break;
 
                     case CUICustomization.ISQL.DeleteUIItemsByItemIDSQL:
-                        sbSql = @"DELETE FROM UI_CUSTOMIZED_ITEMS WHERE UI_ID = {0} AND UI_ITEM_ID = {1}";
+                        sSQL = @"DELETE FROM UI_CUSTOMIZED_ITEMS WHERE UI_ID = {0} AND UI_ITEM_ID = {1}";
                         break;
 
                     case CUICustomization.ISQL.DeleteUIItemsByCharIDSQL:
-                        sbSql = @"DELETE FROM UI_CUSTOMIZED_ITEMS WHERE UI_ID = {0} AND CUSTOM_PROPERTY_ID = {1}";
+                        sSQL = @"DELETE FROM UI_CUSTOMIZED_ITEMS WHERE UI_ID = {0} AND CUSTOM_PROPERTY_ID = {1}";
                         break;
 
                     case CUICustomization.ISQL.DeleteUIItemsDefaultValuesByUIItemIDSQL:
-                        sbSql = @"DELETE FROM UI_CUSTOMIZED_ITEM_DEFAULT_VALUES WHERE UI_ID = {0} AND UI_CUSTOMIZED_ITEM_ID {1}";
+                        sSQL = @"DELETE FROM UI_CUSTOMIZED_ITEM_DEFAULT_VALUES WHERE UI_ID = {0} AND UI_CUSTOMIZED_ITEM_ID {1}";
                         break;
 
                     case CUICustomization.ISQL.DeleteUIAdvanceFilterCriteriaValuesBYPROPERTYSQL:
-                        sbSql = @"DELETE UIFCV FROM UI_FILTER_CRITERIA UIFC 
+                        sSQL = @"DELETE UIFCV FROM UI_FILTER_CRITERIA UIFC 
                                         INNER JOIN UI_FILTER_CRITERIA_VALUES UIFCV ON UIFC.UI_FILTER_CRITERIA_ID = UIFCV.UI_FILTER_CRITERIA_ID 
                                 WHERE UI_ID = {0} AND UIFC.PROPERTY_ID = {1} AND UIFC.PROPERTY_TYPE = {2}";
                         break;
 
                     case CUICustomization.ISQL.DeleteUIAdvanceFilterCriteriaBYPROPERTYSQL:
-                        sbSql = @"DELETE FROM UI_FILTER_CRITERIA WHERE UI_ID = {0} AND PROPERTY_ID = {1} AND PROPERTY_TYPE = {2}";
+                        sSQL = @"DELETE FROM UI_FILTER_CRITERIA WHERE UI_ID = {0} AND PROPERTY_ID = {1} AND PROPERTY_TYPE = {2}";
                         break;
                 }
             }
@@ -380,7 +380,7 @@ namespace BelvaVia
             {
             }
 
-            return sbSql;
+            return sSQL;
         }
         #endregion
     }
