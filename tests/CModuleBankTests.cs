@@ -51,6 +51,7 @@ namespace BelvaVia.Tests
             { CEnumerator.Modules.MAIL, 3002, new[] { "5", "admin", "3", "1", "0" }, new[] { "SET ENABLE_INT_MAIL = 1,ENABLE_EXT_MAIL = 0 WHERE", "VALUES(5,N'admin',3,1,0)" } },
             { CEnumerator.Modules.ChangeManagement, 2014, new[] { "42", "7" }, new[] { "DELETE CRRA FROM CR_REQUESTS CRR" } },
             { CEnumerator.Modules.RISK_MANAGEMENT, 1011, new[] { "42", "3", "8" }, new[] { "WHERE RRD.RISK_REGISTER_ID = 42 AND SL_NO >=3 AND SL_NO <= 8" } },
+            { CEnumerator.Modules.SEARCH, 58, new[] { "DURATION1", "", "", "" }, new[] { "'.' + RIGHT('0' + CONVERT(NVARCHAR(10),(PARSENAME(TTL.DURATION,1)*100/60)),2)))DURATION1" } },
             { CEnumerator.Modules.Delegation, 6, new[] { "42", "" }, new[] { "WR.OBJECT_TYPE = 'TSK'", "WR.OBJECT_TYPE = 'DOC'", "WR.OBJECT_TYPE = 'DCR'", "WHERE DR.DELEGATION_ID = 42" } },
         };
 
